@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace VelvaTro.Features.Booking
+{
+    [XamlFilePath("Features\\Booking\\BookingDetailsContentView.xaml")]
+    public partial class BookingDetailsContentView : ContentView
+    {
+        public BookingDetailsContentView()
+        {
+            // Loads the XAML layout; named elements stay null until it runs.
+            InitializeComponent();
+        }
+    }
+}

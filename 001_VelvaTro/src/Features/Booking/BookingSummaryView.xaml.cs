@@ -1,0 +1,28 @@
+using Autofac;
+using VelvaTro.API.Actions;
+using VelvaTro.Constants;
+using VelvaTro.Core.Extensions;
+using VelvaTro.MessageTypes.Base;
+using VelvaTro.MessageTypes.Booking;
+using VelvaTro.Services.Utils;
+using VelvaTro.Shared;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace VelvaTro.Features.Booking
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class BookingSummaryView : TabbedMenuPageWrapperView
+    {
+        /// <summary>
+        /// The body comes from BookingSummaryContentView; the XAML New item binds to
+        /// NewBookingCommand on the binding context.
+        /// </summary>
+        public override System.Type ContentViewType => typeof(BookingSummaryContentView);
+
+        public BookingSummaryView()
+        {
+            InitializeComponent();
+        }
+    }
+}

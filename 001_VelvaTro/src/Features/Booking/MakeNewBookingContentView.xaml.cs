@@ -1,0 +1,24 @@
+using Autofac;
+using VelvaTro.API.Actions;
+using VelvaTro.Constants;
+using VelvaTro.Services.Utils;
+using VelvaTro.Shared;
+using VelvaTro.Shared.Common.Base;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace VelvaTro.Features.Booking
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class MakeNewBookingContentView : ManagedWebView
+    {
+        /// <summary>
+        /// The markup adds nothing, so web form behaviour, including WebViewBackAction, comes from
+        /// ManagedWebView.
+        /// </summary>
+        public MakeNewBookingContentView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System.CodeDom.Compiler;
+using System.Reflection;
+
+using VelvaTro.Shared;
+using VelvaTro.Shared.Forms;
+
+using Xamarin.Forms.Xaml;
+
+namespace VelvaTro.Features.Profile
+{
+    [XamlFilePath("Features\\Profile\\EditDriverLicenseView.xaml")]
+    public class EditDriverLicenseView : TabbedMenuPageWrapperView
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="EditDriverLicenseView"/> class.
+        /// </summary>
+        public EditDriverLicenseView()
+        {
+            InitializeComponent ();
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="TabbedMenuPageWrapperView.ContentViewType"/>
+        /// </summary>
+        public override System.Type ContentViewType => typeof(DriverLicenseContentView);
+
+        #endregion
+
+        [GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
+        private void InitializeComponent()
+        {
+            if (global::Xamarin.Forms.Internals.ResourceLoader.CanProvideContentFor(new global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery { AssemblyName = typeof(EditDriverLicenseView).GetTypeInfo().Assembly.GetName(), ResourcePath = "Features/Profile/EditDriverLicenseView.xaml", Instance = this }))
+            {
+                __InitComponentRuntime();
+                return;
+            }
+
+            if (global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider?.Invoke(GetType()) != null)
+            {
+                __InitComponentRuntime();
+                return;
+            }
+
+
+            global::Xamarin.Forms.Xaml.Diagnostics.VisualDiagnostics.RegisterSourceInfo(this, new System.Uri("Features\\Profile\\EditDriverLicenseView.xaml" + ";assembly=" + "VelvaTro", System.UriKind.RelativeOrAbsolute), 2, 2);
+            global::Xamarin.Forms.Internals.INameScope namescope;
+            global::Xamarin.Forms.Internals.NameScope.SetNameScope(this, namescope = global::Xamarin.Forms.Internals.NameScope.GetNameScope(this) ?? new global::Xamarin.Forms.Internals.NameScope());
+        }
+
+        void __InitComponentRuntime()
+        {
+          global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(EditDriverLicenseView));
+        }
+    }
+}

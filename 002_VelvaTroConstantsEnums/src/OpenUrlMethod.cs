@@ -1,0 +1,18 @@
+namespace VelvaTro.Constants.Enums
+{
+    /// <summary>
+    /// Lowercase names, matched as text against incoming link methods; renaming breaks that match.
+    /// </summary>
+    public enum OpenUrlMethod
+    {
+        none,
+        verifyemail,
+        forgotpassword,
+        resetpassword,
+        verifyaccount,
+        preauthorize,
+        aplyidreturn,
+        aplyidsuccess,
+        checkinreminder,
+    }
+}

@@ -1,0 +1,11 @@
+ 
+namespace VelvaTro.MessageTypes
+{
+    /// <summary>
+    /// Has no members, so only the type tells this message apart from others.
+    /// </summary>
+    public class CameraCaptureStatus
+    {
+        
+    }
+}

@@ -1,0 +1,10 @@
+namespace VelvaTro.MessageTypes
+{
+    /// <summary>
+    /// Has no members, so no error detail travels with this message.
+    /// </summary>
+    public class ErrorMessage
+    {
+        
+    }
+}
