@@ -1,3 +1,4 @@
+using Autofac;
 using VelvaTro.Frameworks;
 
 namespace VelvaTro

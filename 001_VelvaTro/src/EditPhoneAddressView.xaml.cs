@@ -5,8 +5,6 @@ using Xamarin.Forms.Xaml;
 
 using VelvaTro.Core;
 
-using VelvaTro.Core.Platform;
-using VelvaTro.Shared.Profile;
 
 
 namespace VelvaTro

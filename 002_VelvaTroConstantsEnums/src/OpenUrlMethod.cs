@@ -14,5 +14,11 @@ namespace VelvaTro.Constants.Enums
         aplyidreturn,
         aplyidsuccess,
         checkinreminder,
+        POST_EmailVerification,
+        GET_EmailVerification_Pc,
+        POST_Reset_Pass,
+        GET_Reset_Pass_Srp,
+        GET_AplyidRedirectHandler,
+        POST_AplyidRedirectHandler,
     }
 }

@@ -142,7 +142,6 @@ namespace VelvaTro.Injectors
             viewFactory.Register<Tour4ViewModel, Tour4View>();
 
             viewFactory.Register<SignInViewModel, SignInView>();
-            viewFactory.Register<PasswordResetAViewModel, PasswordResetAView>();
             viewFactory.Register<PasswordResetCViewModel, PasswordResetCView>();
         }
     }

@@ -18,7 +18,7 @@ namespace VelvaTro.Shared
         /// by Index, and Index is later used as both the grid column and the array position, so it
         /// must run from 0 to count-1.
         /// </summary>
-        private static GrMenuItem[] _menuItems = ApplicationExt.GetContainer(Application.Current).ResolveKeyed<IGrMenuData>(MenuDataFor.AgencyDriver).Items().OrderBy(x => x.Index).ToArray();
+        private static GrMenuItem[] _menuItems = ApplicationExt.GetContainer(Application.Current).ResolveKeyed<IGrMenuData>(MenuDataFor.TabbedMenu).Items().OrderBy(x => x.Index).ToArray();
         /// <summary>
         /// Static, so the selection is shared by every menu instance and starts on the first item.
         /// </summary>

@@ -3,7 +3,7 @@ using Xamarin.Forms.Xaml;
 
 namespace VelvaTro.Features.Booking
 {
-    [XamlFilePath("Features\\Booking\\BookingDetailsContentView.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class BookingDetailsContentView : ContentView
     {
         public BookingDetailsContentView()

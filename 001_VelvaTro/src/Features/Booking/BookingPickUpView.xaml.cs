@@ -1,9 +1,5 @@
 using System;
-using VelvaTro.Core.MessageTypes;
-using VelvaTro.Core.ViewModels;
-using VelvaTro.Features.Booking.ViewModels;
 using VelvaTro.Shared;
-using VelvaTro.Shared.MessageTypes;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using VelvaTro.Features.Tariff.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,10 +1,6 @@
 using Autofac;
-using VelvaTro.API.Actions;
 using VelvaTro.Constants;
 using VelvaTro.Core.Extensions;
-using VelvaTro.MessageTypes.Base;
-using VelvaTro.MessageTypes.Booking;
-using VelvaTro.Services.Utils;
 using VelvaTro.Shared;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

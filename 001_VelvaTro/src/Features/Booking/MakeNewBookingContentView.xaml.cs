@@ -1,9 +1,6 @@
 using Autofac;
-using VelvaTro.API.Actions;
 using VelvaTro.Constants;
-using VelvaTro.Services.Utils;
 using VelvaTro.Shared;
-using VelvaTro.Shared.Common.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

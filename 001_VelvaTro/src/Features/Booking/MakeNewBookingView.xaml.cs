@@ -1,8 +1,6 @@
 using Autofac;
 using VelvaTro.Core.Extensions;
 using VelvaTro.Shared;
-using VelvaTro.Shared.Common.Base;
-using VelvaTro.Shared.Common.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

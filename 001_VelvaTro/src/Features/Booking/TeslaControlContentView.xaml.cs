@@ -1,5 +1,4 @@
 using VelvaTro.Graphics;
-using VelvaTro.Utilities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

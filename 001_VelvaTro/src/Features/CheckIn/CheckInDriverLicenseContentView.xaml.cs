@@ -18,7 +18,7 @@ namespace VelvaTro.Features.CheckIn
         /// Country list is loaded once per view; picker item positions match this list's order, so
         /// Driver.SelectedCountryIndex indexes both.
         /// </summary>
-        private readonly List<CountryPhoneCodeBo> _countries = GoRentalManager.Instance.UserProfileManager.GetAvailableCountryCodes();
+        private readonly List<CountryPhoneCodeBo> _countries = TelreRexManager.Instance.UserProfileManager.GetAvailableCountryCodes();
 
         public CheckInDriverLicenseContentView()
         {

@@ -4,15 +4,10 @@ using VelvaTro.BO;
 using VelvaTro.Constants.Enums;
 using VelvaTro.Core;
 using VelvaTro.Core.Controls;
-using VelvaTro.Core.Framework;
-using VelvaTro.Core.Helpers;
 using VelvaTro.Features;
 using VelvaTro.Features.CheckIn;
-using VelvaTro.Frameworks.Helpers;
 using VelvaTro.Graphics;
 using VelvaTro.MessageTypes;
-using VelvaTro.MessageTypes.Messages;
-using VelvaTro.MessageTypes.MessageTypes;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

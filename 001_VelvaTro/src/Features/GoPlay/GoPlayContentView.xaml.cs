@@ -1,7 +1,6 @@
 using Autofac;
 using VelvaTro.Core.Constants;
 using VelvaTro.Core.Extensions;
-using VelvaTro.MessageTypes.Vehicle;
 using VelvaTro.Shared;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

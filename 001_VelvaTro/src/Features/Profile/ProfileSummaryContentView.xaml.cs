@@ -5,6 +5,7 @@ using VelvaTro.Core.Platforms;
 
 namespace VelvaTro.Features.Profile
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProfileSummaryContentView : ContentView
     {
         public ProfileSummaryContentView()

@@ -1,5 +1,4 @@
 using VelvaTro.Constants.Enums;
-using VelvaTro.Core.Common;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

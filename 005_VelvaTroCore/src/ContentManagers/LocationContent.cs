@@ -1,0 +1,11 @@
+namespace VelvaTro.Core.ContentManagers
+{
+    public class LocationContent
+    {
+        public string ContactName { get; set; }
+
+        public string ContactPhone { get; set; }
+
+        public string ContactEmail { get; set; }
+    }
+}

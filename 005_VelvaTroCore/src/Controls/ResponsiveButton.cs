@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace VelvaTro.Core.Controls
+{
+    public class ResponsiveButton : Button
+    {
+    }
+}
