@@ -1,5 +1,7 @@
 using Autofac;
+using ConfigurationSettings;
 using VelvaTro.Frameworks;
+using VelvaTro.Service;
 
 namespace VelvaTro
 {
@@ -7,6 +9,7 @@ namespace VelvaTro
     {
         protected override void RegisterModules(Autofac.ContainerBuilder builder)
         {
+            ServiceSettings.Configure(Global.baseApiUrl, Global.baseWebUrl);
             base.RegisterModules(builder);
             builder.RegisterModule<Injectors.ViewRegistrationModule>();
         }

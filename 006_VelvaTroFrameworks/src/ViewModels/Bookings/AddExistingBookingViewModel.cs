@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.Bookings
+{
+    public class AddExistingBookingViewModel : ViewModelBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels
+{
+    public class CameraViewModel : ViewModelBase
+    {
+    }
+}

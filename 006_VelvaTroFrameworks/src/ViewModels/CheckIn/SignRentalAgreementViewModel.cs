@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.CheckIn
+{
+    public class SignRentalAgreementViewModel : ViewModelBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.Contact
+{
+    public class ContactViewModel : ViewModelBase
+    {
+    }
+}

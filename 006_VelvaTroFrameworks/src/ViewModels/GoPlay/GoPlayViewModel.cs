@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.GoPlay
+{
+    public class GoPlayViewModel : ViewModelBase
+    {
+    }
+}

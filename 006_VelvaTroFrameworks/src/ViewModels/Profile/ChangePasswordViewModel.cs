@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.Profile
+{
+    public class ChangePasswordViewModel : ViewModelBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.SignIn
+{
+    public class PasswordResetAViewModel : ViewModelBase
+    {
+    }
+}

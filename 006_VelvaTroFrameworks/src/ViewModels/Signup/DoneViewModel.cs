@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.Signup
+{
+    public class DoneViewModel : ViewModelBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.SignupExtra
+{
+    public class CreditCardDetailsViewModel : ViewModelBase
+    {
+    }
+}

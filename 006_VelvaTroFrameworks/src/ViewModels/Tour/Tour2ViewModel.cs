@@ -1,0 +1,6 @@
+namespace VelvaTro.Frameworks.ViewModels.Tour
+{
+    public class Tour2ViewModel : ViewModelBase
+    {
+    }
+}
