@@ -69,6 +69,8 @@ namespace VelvaTro.Device
         /// </summary>
         public string LastMessage { get; private set; }
 
+        public App App => _app;
+
         /// <summary>
         /// Sets up the platform as the phone's platform project does, creates the App and starts it.
         /// An App that fails to start throws here.
@@ -526,7 +528,11 @@ namespace VelvaTro.Device
             Act(() => MessagingCenter.Send(new DeviceConnectionChanged(), MessageKeys.DeviceConnectedStatus, online));
         }
 
-        private void Act(Action action)
+        /// <summary>
+        /// Runs an action on the phone's main thread, then lets the app settle (tests use it to
+        /// reach the App as the platform would).
+        /// </summary>
+        public void Act(Action action)
         {
             _loop.Run(action);
             _loop.RunUntilQuiet();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using VelvaTro.Api;
 using VelvaTro.Device;
 using Xunit;
 
@@ -7,12 +8,16 @@ namespace VelvaTro.Tests
 {
     /// <summary>
     /// One phone (the device stand-in) running the real App for all tests: the App's static parts
-    /// allow one App a process. Its Application.Properties live in a fresh temporary folder.
+    /// allow one App a process. Its Application.Properties live in a fresh temporary folder, and
+    /// the server stand-in runs in this process on a free loopback port.
     /// </summary>
     public sealed class PhoneFixture : IDisposable
     {
         public PhoneFixture()
         {
+            Server = ApiServer.Start("http://127.0.0.1:0");
+            Environment.SetEnvironmentVariable("VELVATRO_API_URL", Server.Address + "/api");
+            Environment.SetEnvironmentVariable("VELVATRO_WEB_URL", Server.Address);
             DataFolder = Path.Combine(Path.GetTempPath(), "velvatro-tests-" + Guid.NewGuid().ToString("N"));
             Phone = new Phone(DataFolder, Output);
             Phone.Start();
@@ -20,6 +25,8 @@ namespace VelvaTro.Tests
         }
 
         public Phone Phone { get; }
+
+        public ApiServer Server { get; }
 
         /// <summary>
         /// Everything the phone printed (opened addresses, errors, names that matched nothing).
@@ -36,6 +43,7 @@ namespace VelvaTro.Tests
         public void Dispose()
         {
             Phone.Stop();
+            Server.Stop();
             Directory.Delete(DataFolder, true);
         }
     }
