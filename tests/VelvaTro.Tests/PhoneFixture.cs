@@ -1,7 +1,12 @@
 using System;
 using System.IO;
 using VelvaTro.Api;
+using VelvaTro.BLL;
+using VelvaTro.Core.Extensions;
 using VelvaTro.Device;
+using VelvaTro.Frameworks.ViewModels.SignIn;
+using VelvaTro.Frameworks.ViewServices;
+using Xamarin.Forms;
 using Xunit;
 
 namespace VelvaTro.Tests
@@ -39,6 +44,21 @@ namespace VelvaTro.Tests
         /// The screen right after the App started.
         /// </summary>
         public string StartScreen { get; }
+
+        /// <summary>
+        /// Starts a session for a seeded user through the business layer and shows a tab (0
+        /// Bookings, 1 GO Play, 2 Contact, 3 Profile) as the app's navigator does.
+        /// </summary>
+        public void SignIn(string email, string password, int tab = 0)
+        {
+            Phone.Act(async () =>
+            {
+                // From the sign-in page, as after a sign-out, so the tab's page is built anew.
+                Phone.App.SetMainPage<SignInViewModel>();
+                await TelreRexManager.Instance.UserProfileManager.SignInAsync(email, password);
+                Application.Current.GetContainer().Resolve<IViewModelNavigator>().SetTabbedMenu(tab);
+            });
+        }
 
         public void Dispose()
         {
