@@ -50,6 +50,13 @@ namespace VelvaTro.Api
 
             app.MapUsers(state);
             app.MapAddresses(state);
+            app.MapLicences(state);
+            app.MapCards(state);
+            app.MapBookings(state);
+            app.MapBranches(state);
+            app.MapTesla(state);
+            app.MapAccount(state);
+            app.MapCheckIn(state);
 
             app.Start();
             return new ApiServer(app, state);

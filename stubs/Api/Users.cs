@@ -116,7 +116,7 @@ namespace VelvaTro.Api
 
                     var user = new User
                     {
-                        Id = "u" + (state.Users.Count + 1),
+                        Id = "u" + (state.Users.Select(u => int.Parse(u.Id.Substring(1))).DefaultIfEmpty().Max() + 1),
                         FirstName = body.FirstName,
                         LastName = body.LastName,
                         Email = body.Email,

@@ -1,49 +1,35 @@
 // Stand-in for the phone's platform part: counts the HTTP requests in flight (from .NET's own
-// HttpClient diagnostics), so the main loop waits for the answers before it calls itself quiet.
-using System;
-using System.Collections.Generic;
-using System.Diagnostics;
+// HttpClient events: a request starts when it is sent and stops once its answer has been read),
+// so the main loop waits for the answers before it calls itself quiet.
+using System.Diagnostics.Tracing;
 using System.Threading;
 
 namespace VelvaTro.Device
 {
-    public sealed class HttpWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+    public sealed class HttpWatch : EventListener
     {
         private int _pending;
 
-        public HttpWatch()
-        {
-            DiagnosticListener.AllListeners.Subscribe(this);
-        }
-
         public int Pending => Volatile.Read(ref _pending);
 
-        public void OnNext(DiagnosticListener listener)
+        protected override void OnEventSourceCreated(EventSource eventSource)
         {
-            if (listener.Name == "HttpHandlerDiagnosticListener")
+            if (eventSource.Name == "System.Net.Http")
             {
-                listener.Subscribe(this);
+                EnableEvents(eventSource, EventLevel.Informational);
             }
         }
 
-        public void OnNext(KeyValuePair<string, object> value)
+        protected override void OnEventWritten(EventWrittenEventArgs eventData)
         {
-            if (value.Key == "System.Net.Http.HttpRequestOut.Start")
+            if (eventData.EventName == "RequestStart")
             {
                 Interlocked.Increment(ref _pending);
             }
-            else if (value.Key == "System.Net.Http.HttpRequestOut.Stop")
+            else if (eventData.EventName == "RequestStop")
             {
                 Interlocked.Decrement(ref _pending);
             }
-        }
-
-        public void OnCompleted()
-        {
-        }
-
-        public void OnError(Exception error)
-        {
         }
     }
 }

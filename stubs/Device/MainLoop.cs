@@ -96,9 +96,10 @@ namespace VelvaTro.Device
 
         /// <summary>
         /// Runs queued work and due timers until nothing has happened for QuietTime and no
-        /// request is waiting for its answer, or for MaxPumpTime at most.
+        /// request is waiting for its answer (nor, with waitForTimers, a timer for its first run,
+        /// such as the splash's), or for MaxPumpTime at most.
         /// </summary>
-        public void RunUntilQuiet()
+        public void RunUntilQuiet(bool waitForTimers = true)
         {
             var start = _clock.Elapsed;
             var lastWork = start;
@@ -115,7 +116,7 @@ namespace VelvaTro.Device
 
                 worked = false;
                 var now = _clock.Elapsed;
-                if (PendingRequests() > 0)
+                if (PendingRequests() > 0 || (waitForTimers && HasNewTimer()))
                 {
                     // A request's answer comes back as work, so the quiet time starts after it.
                     lastWork = now;
@@ -127,6 +128,14 @@ namespace VelvaTro.Device
                 }
 
                 _signal.WaitOne(10);
+            }
+        }
+
+        private bool HasNewTimer()
+        {
+            lock (_lock)
+            {
+                return _timers.Exists(t => !t.Ran);
             }
         }
 
@@ -168,6 +177,7 @@ namespace VelvaTro.Device
                 Run(() => again = timer.Callback());
                 if (again)
                 {
+                    timer.Ran = true;
                     timer.Due = _clock.Elapsed + timer.Interval;
                     lock (_lock)
                     {
@@ -188,6 +198,8 @@ namespace VelvaTro.Device
             public TimeSpan Interval;
 
             public Func<bool> Callback;
+
+            public bool Ran;
         }
     }
 }

@@ -53,6 +53,11 @@ namespace VelvaTro.Device
 
         private Page _shownPage;
 
+        /// <summary>
+        /// The main page _shownPage showed in: a page kept for a new main page shows anew.
+        /// </summary>
+        private Page _shownIn;
+
         public Phone(string dataFolder, TextWriter output)
         {
             _dataFolder = dataFolder;
@@ -113,7 +118,8 @@ namespace VelvaTro.Device
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
 
-            _loop.RunUntilQuiet();
+            // The first page shows before its timers (the splash's) run.
+            _loop.RunUntilQuiet(false);
         }
 
         /// <summary>
@@ -615,10 +621,11 @@ namespace VelvaTro.Device
             }
 
             var shown = PageBelowPopups();
-            if (shown != _shownPage)
+            if (shown != _shownPage || _app.MainPage != _shownIn)
             {
                 var old = _shownPage;
                 _shownPage = shown;
+                _shownIn = _app.MainPage;
                 old?.SendDisappearing();
                 shown?.SendAppearing();
                 changed = true;

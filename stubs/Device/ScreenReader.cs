@@ -76,7 +76,8 @@ namespace VelvaTro.Device
 
             var name = page.GetType().Name + (string.IsNullOrEmpty(page.Title) ? string.Empty : ": " + page.Title);
             _items.Add(new ScreenItem(isPopup ? "popup" : "page", name, page, 0));
-            foreach (var toolbarItem in page.ToolbarItems.Where(t => t.IsEnabled))
+            // A toolbar item with neither text nor icon shows nothing, as on the phone.
+            foreach (var toolbarItem in page.ToolbarItems.Where(t => t.IsEnabled && (!string.IsNullOrEmpty(t.Text) || t.IconImageSource != null)))
             {
                 Add("toolbar", toolbarItem.Text, toolbarItem, 1, () => ((IMenuItemController)toolbarItem).Activate(), toolbarItem.Text, toolbarItem.AutomationId);
             }

@@ -8,5 +8,13 @@ namespace VelvaTro.BLL
         public static TelreRexManager Instance { get; } = new TelreRexManager();
 
         public UserProfileManager UserProfileManager { get; } = new UserProfileManager();
+
+        public ProfileExtrasManager ProfileExtrasManager { get; } = new ProfileExtrasManager();
+
+        public BookingManager BookingManager { get; } = new BookingManager();
+
+        public ContactManager ContactManager { get; } = new ContactManager();
+
+        public CheckInManager CheckInManager { get; } = new CheckInManager();
     }
 }

@@ -95,6 +95,23 @@ namespace VelvaTro.BLL
             return saved;
         }
 
+        /// <summary>
+        /// The server checks the old password.
+        /// </summary>
+        public Task ChangePasswordAsync(string oldPassword, string newPassword)
+        {
+            return Web.PostAsync<object>("change-password", new { OldPassword = oldPassword, NewPassword = newPassword });
+        }
+
+        /// <summary>
+        /// Deletes the account on the server and ends the session.
+        /// </summary>
+        public async Task DeleteAccountAsync()
+        {
+            await Web.PostAsync<object>("delete-account", null);
+            await SignOut();
+        }
+
         public Task SignOut()
         {
             Properties.Remove(WebService.TokenProperty);

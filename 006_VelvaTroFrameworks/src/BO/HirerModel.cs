@@ -2,7 +2,7 @@ namespace VelvaTro.BO
 {
     /// <summary>
     /// The main hirer's personal details of a check-in: the indexes follow the order of the
-    /// available country codes.
+    /// available country codes; Country and PhoneCode are what the server keeps.
     /// </summary>
     public class HirerModel : BindableModel
     {
@@ -16,6 +16,10 @@ namespace VelvaTro.BO
         private string _suburb;
         private string _city;
         private string _zipCode;
+
+        public string Country { get; set; }
+
+        public string PhoneCode { get; set; }
 
         public string FirstName
         {

@@ -1,6 +1,13 @@
+using System.Threading.Tasks;
+using VelvaTro.Frameworks.ViewModels.SignupExtra;
+
 namespace VelvaTro.Frameworks.ViewModels
 {
-    public class DriverLicenseDetailsViewModel : ViewModelBase
+    public class DriverLicenseDetailsViewModel : DriverLicenseFormViewModel
     {
+        protected override Task OnSavedAsync()
+        {
+            return Navigator.PushAsync<CreditCardDetailsViewModel>();
+        }
     }
 }

@@ -1,9 +1,12 @@
-using VelvaTro.BO;
+using System.Threading.Tasks;
 
 namespace VelvaTro.Frameworks.ViewModels
 {
-    public class PhoneAddressDetailsViewModel : ViewModelBase
+    public class PhoneAddressDetailsViewModel : PhoneAddressFormViewModel
     {
-        public PhoneAddressModel Model { get; } = new PhoneAddressModel();
+        protected override Task OnSavedAsync()
+        {
+            return Navigator.PushAsync<DriverLicenseDetailsViewModel>();
+        }
     }
 }

@@ -40,6 +40,13 @@ namespace VelvaTro.Frameworks.ViewServices
 
             var page = container.Resolve<IViewFactory>().Resolve(viewModel);
 
+            // Views are singletons: one left on an earlier main page's stack (after a tab or
+            // root change) is taken off it, as a page can have one parent only.
+            if (page.Parent is NavigationPage)
+            {
+                page.Parent = null;
+            }
+
             await Navigation.PushAsync(page);
 
             return viewModel;

@@ -38,6 +38,9 @@ namespace VelvaTro.Features.Booking
         {
             base.OnBindingContextChanged();
 
+            // The view is kept for the app's life: a new Bookings page (a new session) starts at the first card.
+            carouselView.Position = 0;
+
             if (BindingContext != null && !_loaded)
             {
                 _loaded = true;

@@ -1,6 +1,12 @@
+using System.Threading.Tasks;
+
 namespace VelvaTro.Frameworks.ViewModels.Profile
 {
-    public class EditCreditCardViewModel : ViewModelBase
+    public class EditCreditCardViewModel : CreditCardFormViewModel
     {
+        protected override Task OnSavedAsync()
+        {
+            return Navigator.PopAsync();
+        }
     }
 }

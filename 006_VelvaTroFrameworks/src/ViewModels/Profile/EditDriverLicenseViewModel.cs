@@ -1,6 +1,12 @@
+using System.Threading.Tasks;
+
 namespace VelvaTro.Frameworks.ViewModels.Profile
 {
-    public class EditDriverLicenseViewModel : ViewModelBase
+    public class EditDriverLicenseViewModel : DriverLicenseFormViewModel
     {
+        protected override Task OnSavedAsync()
+        {
+            return Navigator.PopAsync();
+        }
     }
 }

@@ -1,9 +1,12 @@
-using VelvaTro.BO;
+using System.Threading.Tasks;
 
 namespace VelvaTro.Frameworks.ViewModels.Profile
 {
-    public class EditPhoneAddressViewModel : ViewModelBase
+    public class EditPhoneAddressViewModel : PhoneAddressFormViewModel
     {
-        public PhoneAddressModel Model { get; } = new PhoneAddressModel();
+        protected override Task OnSavedAsync()
+        {
+            return Navigator.PopAsync();
+        }
     }
 }
