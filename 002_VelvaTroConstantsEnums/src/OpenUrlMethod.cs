@@ -1,7 +1,8 @@
 namespace VelvaTro.Constants.Enums
 {
     /// <summary>
-    /// Lowercase names, matched as text against incoming link methods; renaming breaks that match.
+    /// Names matched as text against incoming link methods (a link's last path segment); renaming
+    /// breaks that match.
     /// </summary>
     public enum OpenUrlMethod
     {

@@ -107,11 +107,11 @@ namespace VelvaTro.Tests
             Phone.Type("New password", "Short1!");
             Phone.Type("Re-type new password", "Short1!");
             Phone.Tap("Save password");
-            Assert.Contains("The new password needs at least 8 characters.", Phone.Screen());
+            Assert.Contains("Your password needs at least 8 characters.", Phone.Screen());
 
             Phone.Type("New password", "NewPassword6!");
             Phone.Tap("Save password");
-            Assert.Contains("The new passwords do not match.", Phone.Screen());
+            Assert.Contains("The passwords do not match.", Phone.Screen());
 
             Phone.Type("Re-type new password", "NewPassword6!");
             Phone.Tap("Save password");

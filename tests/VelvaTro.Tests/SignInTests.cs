@@ -113,7 +113,7 @@ namespace VelvaTro.Tests
             Phone.Type("New Password", "Password2!new");
             Phone.Type("Re-type new password", "Password2!old");
             Phone.Tap("Save Password");
-            Assert.Contains("[banner] The two passwords do not match.", Phone.Screen());
+            Assert.Contains("[banner] The passwords do not match.", Phone.Screen());
             Phone.Type("Re-type new password", "Password2!new");
             Phone.Tap("Save Password");
             Assert.Contains("[banner] Your password has been changed.", Phone.Screen());

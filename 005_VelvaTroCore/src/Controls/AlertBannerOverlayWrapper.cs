@@ -1,4 +1,4 @@
-using System.ComponentModel;
+using VelvaTro.Core.Converters;
 using Xamarin.Forms;
 
 namespace VelvaTro.Core.Controls
@@ -20,48 +20,20 @@ namespace VelvaTro.Core.Controls
             IsVisible = false,
         };
 
-        private IAlertBannerSource _source;
-
         public AlertBannerOverlayWrapper()
         {
             RowSpacing = 0;
             ColumnSpacing = 0;
+            _banner.SetBinding(IsVisibleProperty, new Binding(nameof(IAlertBannerSource.IsOnline), converter: new BoolInverter()) { FallbackValue = false });
+            _banner.PropertyChanged += (sender, e) =>
+            {
+                // Last child when shown, so it is drawn over the content added after it.
+                if (e.PropertyName == nameof(IsVisible) && _banner.IsVisible)
+                {
+                    RaiseChild(_banner);
+                }
+            };
             Children.Add(_banner);
-        }
-
-        protected override void OnBindingContextChanged()
-        {
-            base.OnBindingContextChanged();
-            if (_source is INotifyPropertyChanged oldSource)
-            {
-                oldSource.PropertyChanged -= OnSourcePropertyChanged;
-            }
-
-            _source = BindingContext as IAlertBannerSource;
-            if (_source is INotifyPropertyChanged newSource)
-            {
-                newSource.PropertyChanged += OnSourcePropertyChanged;
-            }
-
-            UpdateBanner();
-        }
-
-        private void OnSourcePropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            if (e.PropertyName == nameof(IAlertBannerSource.IsOnline) || string.IsNullOrEmpty(e.PropertyName))
-            {
-                UpdateBanner();
-            }
-        }
-
-        private void UpdateBanner()
-        {
-            _banner.IsVisible = _source != null && !_source.IsOnline;
-            if (_banner.IsVisible)
-            {
-                // Last child, so it is drawn over the content added after it.
-                RaiseChild(_banner);
-            }
         }
     }
 }

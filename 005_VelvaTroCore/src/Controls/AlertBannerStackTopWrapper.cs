@@ -1,4 +1,5 @@
-using System.ComponentModel;
+using System;
+using System.Globalization;
 using Xamarin.Forms;
 
 namespace VelvaTro.Core.Controls
@@ -9,52 +10,27 @@ namespace VelvaTro.Core.Controls
     /// </summary>
     public class AlertBannerStackTopWrapper : StackLayout
     {
-        private readonly Label _banner = new Label
-        {
-            AutomationId = "FormErrorBanner",
-            BackgroundColor = Color.FromHex("#E21266"),
-            TextColor = Color.White,
-            Padding = new Thickness(20, 10),
-            IsVisible = false,
-        };
-
-        private IAlertBannerSource _source;
-
         public AlertBannerStackTopWrapper()
         {
             Spacing = 0;
-            Children.Add(_banner);
+            var banner = new Label
+            {
+                AutomationId = "FormErrorBanner",
+                BackgroundColor = Color.FromHex("#E21266"),
+                TextColor = Color.White,
+                Padding = new Thickness(20, 10),
+                IsVisible = false,
+            };
+            banner.SetBinding(Label.TextProperty, nameof(IAlertBannerSource.FormError));
+            banner.SetBinding(IsVisibleProperty, new Binding(nameof(IAlertBannerSource.FormError), converter: new HasText()) { FallbackValue = false });
+            Children.Add(banner);
         }
 
-        protected override void OnBindingContextChanged()
+        private sealed class HasText : IValueConverter
         {
-            base.OnBindingContextChanged();
-            if (_source is INotifyPropertyChanged oldSource)
-            {
-                oldSource.PropertyChanged -= OnSourcePropertyChanged;
-            }
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => !string.IsNullOrEmpty(value as string);
 
-            _source = BindingContext as IAlertBannerSource;
-            if (_source is INotifyPropertyChanged newSource)
-            {
-                newSource.PropertyChanged += OnSourcePropertyChanged;
-            }
-
-            UpdateBanner();
-        }
-
-        private void OnSourcePropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            if (e.PropertyName == nameof(IAlertBannerSource.FormError) || string.IsNullOrEmpty(e.PropertyName))
-            {
-                UpdateBanner();
-            }
-        }
-
-        private void UpdateBanner()
-        {
-            _banner.Text = _source?.FormError;
-            _banner.IsVisible = !string.IsNullOrEmpty(_banner.Text);
+            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
         }
     }
 }

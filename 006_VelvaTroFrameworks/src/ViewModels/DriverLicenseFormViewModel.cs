@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using VelvaTro.BLL;
 using VelvaTro.BO;
-using VelvaTro.MessageTypes;
 using Xamarin.Forms;
 
 namespace VelvaTro.Frameworks.ViewModels
@@ -24,7 +23,7 @@ namespace VelvaTro.Frameworks.ViewModels
 
         protected DriverLicenseFormViewModel()
         {
-            CaptureLicenseCommand = new Command<string>(async isFront => await CaptureAsync(bool.Parse(isFront)));
+            CaptureLicenseCommand = new Command<string>(async isFront => await CapturePictureAsync(image => SetImage(bool.Parse(isFront), image)));
             RemoveImageCommand = new Command<string>(isFront => SetImage(bool.Parse(isFront), null));
             SaveCommand = new Command(async () => await RunAsync(SaveAsync));
         }
@@ -73,25 +72,6 @@ namespace VelvaTro.Frameworks.ViewModels
         }
 
         protected abstract Task OnSavedAsync();
-
-        /// <summary>
-        /// Opens the camera until its picture (or its stop) arrives.
-        /// </summary>
-        private Task CaptureAsync(bool front)
-        {
-            MessagingCenter.Unsubscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture);
-            MessagingCenter.Subscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture, async (sender, message) =>
-            {
-                MessagingCenter.Unsubscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture);
-                if (!message.PermissionDenied && !message.IsStopped)
-                {
-                    SetImage(front, message.Image);
-                }
-
-                await Navigator.PopAsync();
-            });
-            return Navigator.PushAsync<CameraViewModel>();
-        }
 
         private void SetImage(bool front, byte[] image)
         {

@@ -79,6 +79,37 @@ namespace VelvaTro.Frameworks.ViewModels
         }
 
         /// <summary>
+        /// The rule for a new password: at least 8 characters, typed the same twice. The message
+        /// of the rule broken, else null.
+        /// </summary>
+        protected static string CheckNewPassword(string password, string confirm)
+        {
+            return (password?.Length ?? 0) < 8 ? "Your password needs at least 8 characters."
+                : password != confirm ? "The passwords do not match."
+                : null;
+        }
+
+        /// <summary>
+        /// Opens the camera page until its picture (or its stop) arrives; a picture goes to
+        /// onPicture, unless the permission was denied or the camera stopped.
+        /// </summary>
+        protected Task CapturePictureAsync(Action<byte[]> onPicture)
+        {
+            MessagingCenter.Unsubscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture);
+            MessagingCenter.Subscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture, async (sender, message) =>
+            {
+                MessagingCenter.Unsubscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture);
+                if (!message.PermissionDenied && !message.IsStopped)
+                {
+                    onPicture(message.Image);
+                }
+
+                await Navigator.PopAsync();
+            });
+            return Navigator.PushAsync<CameraViewModel>();
+        }
+
+        /// <summary>
         /// Runs work as one request: busy meanwhile, and a failure's message becomes the form
         /// error.
         /// </summary>

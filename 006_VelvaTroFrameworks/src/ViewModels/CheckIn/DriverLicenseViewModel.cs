@@ -1,7 +1,5 @@
-using System.Threading.Tasks;
 using System.Windows.Input;
 using VelvaTro.BO;
-using VelvaTro.MessageTypes;
 using Xamarin.Forms;
 
 namespace VelvaTro.Frameworks.ViewModels.CheckIn
@@ -16,7 +14,7 @@ namespace VelvaTro.Frameworks.ViewModels.CheckIn
 
         public DriverLicenseViewModel()
         {
-            CaptureLicenseCommand = new Command<string>(async front => await CaptureAsync(front == "true"));
+            CaptureLicenseCommand = new Command<string>(async front => await CapturePictureAsync(image => SetImage(front == "true", image)));
             RemoveImageCommand = new Command<string>(front => SetImage(front == "true", null));
             SaveCommand = RunCommand(async () =>
             {
@@ -73,25 +71,6 @@ namespace VelvaTro.Frameworks.ViewModels.CheckIn
             Driver = checkIn.Drivers[DriverIndex];
             Driver.SelectedCountryIndex = CountryIndex(c => c.CountryName == Driver.Country);
             base.Show(checkIn);
-        }
-
-        /// <summary>
-        /// Opens the camera until its picture (or its stop) arrives.
-        /// </summary>
-        private Task CaptureAsync(bool front)
-        {
-            MessagingCenter.Unsubscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture);
-            MessagingCenter.Subscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture, async (sender, message) =>
-            {
-                MessagingCenter.Unsubscribe<CameraCaptureStatus, CameraCaptureMessage>(this, MessageKeys.CameraCapture);
-                if (!message.PermissionDenied && !message.IsStopped)
-                {
-                    SetImage(front, message.Image);
-                }
-
-                await Navigator.PopAsync();
-            });
-            return Navigator.PushAsync<CameraViewModel>();
         }
 
         private void SetImage(bool front, byte[] image)

@@ -22,9 +22,7 @@ namespace VelvaTro.Frameworks.ViewModels.Profile
 
         private async Task SaveAsync()
         {
-            FormError = (NewPassword?.Length ?? 0) < 8 ? "The new password needs at least 8 characters."
-                : NewPassword != NewPasswordConfirm ? "The new passwords do not match."
-                : null;
+            FormError = CheckNewPassword(NewPassword, NewPasswordConfirm);
             if (FormError != null)
             {
                 return;

@@ -29,15 +29,9 @@ namespace VelvaTro.Frameworks.ViewModels.SignIn
 
         private async void SavePassword()
         {
-            if ((NewPassword?.Length ?? 0) < 8)
+            FormError = CheckNewPassword(NewPassword, ConfirmNewPassword);
+            if (FormError != null)
             {
-                FormError = "Your password needs at least 8 characters.";
-                return;
-            }
-
-            if (NewPassword != ConfirmNewPassword)
-            {
-                FormError = "The two passwords do not match.";
                 return;
             }
 

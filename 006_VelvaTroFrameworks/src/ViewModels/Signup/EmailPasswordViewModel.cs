@@ -47,14 +47,10 @@ namespace VelvaTro.Frameworks.ViewModels.Signup
                 throw new ArgumentException("Please enter your email address.");
             }
 
-            if (Password == null || Password.Length < 8)
+            var passwordError = CheckNewPassword(Password, PasswordConfirm);
+            if (passwordError != null)
             {
-                throw new ArgumentException("Your password needs at least 8 characters.");
-            }
-
-            if (Password != PasswordConfirm)
-            {
-                throw new ArgumentException("The passwords do not match.");
+                throw new ArgumentException(passwordError);
             }
 
             await TelreRexManager.Instance.UserProfileManager.SignUpAsync(FirstName, LastName, Email.Trim(), Password);
