@@ -162,6 +162,34 @@ namespace VelvaTro.Tests
             Assert.Equal("47 Lambton Quay", TelreRexManager.Instance.UserProfileManager.CurrentUser.StreetNumberName);
         }
 
+        [Fact]
+        public void TheEditLicencePageSavesAndTheProfileShowsIt()
+        {
+            _fixture.SignIn("dave@velvatro.example", "Password4!", 3);
+            Phone.Tap("Driver licence");
+            Phone.Type("Name on licence", "Dave Olsen");
+            Phone.Type("Driver licence number", "DL777");
+            Phone.Date("Date of birth", "01/01/1980");
+            Phone.Date("Licence expiry date", "01/01/2030");
+
+            Phone.Tap("Save driver licence");
+
+            Assert.StartsWith("[page] ProfileSummaryView", Phone.Screen());
+            Assert.Contains("[label] DL777", Phone.Screen());
+        }
+
+        [Fact]
+        public void TheEditCardPageSavesAndTheProfileShowsIt()
+        {
+            _fixture.SignIn("dave@velvatro.example", "Password4!", 3);
+            Phone.Tap("Payment card");
+
+            Phone.Web(Phone.Screen().Split('\n').Single(l => l.Contains("[web]")).Split("[web] ")[1].Trim());
+
+            Assert.StartsWith("[page] ProfileSummaryView", Phone.Screen());
+            Assert.Contains("4242", Phone.Screen());
+        }
+
         /// <summary>
         /// Creates an unverified account through the business layer; returns its mailed link.
         /// </summary>
