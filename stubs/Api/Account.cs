@@ -77,7 +77,11 @@ namespace VelvaTro.Api
                         return Users.Message(401, "Please sign in.");
                     }
 
+                    // New accounts may get this id again: they must not inherit its licence, card or bookings.
                     state.Users.Remove(user);
+                    state.Licences.Remove(user.Id);
+                    state.Cards.Remove(user.Id);
+                    state.Bookings.Where(b => b.UserId == user.Id).ToList().ForEach(b => b.UserId = null);
                     foreach (var token in state.Tokens.Where(t => t.Value == user.Id).Select(t => t.Key).ToList())
                     {
                         state.Tokens.Remove(token);

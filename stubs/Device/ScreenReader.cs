@@ -159,7 +159,7 @@ namespace VelvaTro.Device
                     if (button.IsEnabled)
                     {
                         var text = First(button.Text, button.AutomationId, ImageName(button.ImageSource), "(no text)");
-                        Add("button", text, button, depth, () => ((IButtonController)button).SendClicked(), button.Text, button.AutomationId);
+                        Add("button", text, button, depth, () => ((IButtonController)button).SendClicked(), button.Text, button.AutomationId, ImageName(button.ImageSource));
                     }
 
                     return;

@@ -159,7 +159,7 @@ namespace VelvaTro.Tests
             Phone.Tap("Save address & phone");
 
             Assert.StartsWith("[page] ProfileSummaryView", Phone.Screen());
-            Assert.Equal("47 Lambton Quay", TelreRexManager.Instance.UserProfileManager.CurrentUser.StreetNumberName);
+            Assert.Contains("[label] +64 221234567, 47 Lambton Quay, Wellington", Phone.Screen());
         }
 
         [Fact]

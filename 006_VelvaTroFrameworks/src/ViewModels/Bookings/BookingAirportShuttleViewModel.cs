@@ -34,6 +34,8 @@ namespace VelvaTro.Frameworks.ViewModels.Bookings
 
         public string ProcessImage => "shuttlerequest_timer.png";
 
+        public bool ProcessImageRotate => false;
+
         public string ProcessTimeLabel => $"{_shuttle?.Minutes} min";
 
         public ICommand RequestShuttleCommand { get; }

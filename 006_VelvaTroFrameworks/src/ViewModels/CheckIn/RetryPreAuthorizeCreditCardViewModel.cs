@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using VelvaTro.BO;
 
 namespace VelvaTro.Frameworks.ViewModels.CheckIn
 {
@@ -9,6 +10,15 @@ namespace VelvaTro.Frameworks.ViewModels.CheckIn
     public class RetryPreAuthorizeCreditCardViewModel : CheckInCreditCardViewModel
     {
         public bool IsRetry => CheckIn?.CanRetry != false;
+
+        /// <summary>
+        /// Once the tries are used, says why Try Again is gone.
+        /// </summary>
+        protected override void Show(CheckInBO checkIn)
+        {
+            base.Show(checkIn);
+            FormError = checkIn.CanRetry ? FormError : "No tries are left: please see us at the counter to pre-authorise the bond.";
+        }
 
         protected override Task DeclinedAsync()
         {
