@@ -77,7 +77,7 @@ namespace VelvaTro.Api
                         return Users.Message(401, "Please sign in.");
                     }
 
-                    // New accounts may get this id again: they must not inherit its licence, card or bookings.
+                    // Its licence and card go with it, and its bookings are no longer attached to anyone.
                     state.Users.Remove(user);
                     state.Licences.Remove(user.Id);
                     state.Cards.Remove(user.Id);

@@ -116,7 +116,8 @@ namespace VelvaTro.Api
 
                     var user = new User
                     {
-                        Id = "u" + (state.Users.Select(u => int.Parse(u.Id.Substring(1))).DefaultIfEmpty().Max() + 1),
+                        // Never an id used before, so no data or link of a deleted account reaches a new one.
+                        Id = "u" + Guid.NewGuid().ToString("N").Substring(0, 8),
                         FirstName = body.FirstName,
                         LastName = body.LastName,
                         Email = body.Email,

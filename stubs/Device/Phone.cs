@@ -49,6 +49,11 @@ namespace VelvaTro.Device
         /// </summary>
         private readonly List<object> _alerts = new List<object>();
 
+        /// <summary>
+        /// The addresses each web view has shown, oldest first, for its back button.
+        /// </summary>
+        private readonly Dictionary<WebView, List<string>> _webHistory = new Dictionary<WebView, List<string>>();
+
         private App _app;
 
         private Page _shownPage;
@@ -663,14 +668,9 @@ namespace VelvaTro.Device
                         continue;
                     }
 
-                    if (webView is VelvaTro.Core.EnhancedWebView enhanced)
-                    {
-                        ((IElementController)enhanced).SetValueFromRenderer(VelvaTro.Core.EnhancedWebView.UriProperty, url);
-                    }
-                    else
-                    {
-                        ((IElementController)webView).SetValueFromRenderer(WebView.SourceProperty, new UrlWebViewSource { Url = url });
-                    }
+                    var history = History(webView);
+                    history.Add(url);
+                    ShowAddress(webView, history);
 
                     var result = response.IsSuccessStatusCode ? WebNavigationResult.Success : WebNavigationResult.Failure;
                     ((IWebViewController)webView).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, result));
@@ -692,6 +692,50 @@ namespace VelvaTro.Device
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The web view's history, begun anew from the address it shows when that is not the last
+        /// one the device took it to (the app gave it a new address).
+        /// </summary>
+        private List<string> History(WebView webView)
+        {
+            if (!_webHistory.TryGetValue(webView, out var history))
+            {
+                history = _webHistory[webView] = new List<string>();
+                ((IWebViewController)webView).GoBackRequested += (sender, e) =>
+                {
+                    history.RemoveAt(history.Count - 1);
+                    ShowAddress(webView, history);
+                };
+            }
+
+            var shown = (webView as VelvaTro.Core.EnhancedWebView)?.Uri ?? (webView.Source as UrlWebViewSource)?.Url;
+            if (history.LastOrDefault() != shown)
+            {
+                history.Clear();
+                history.Add(shown);
+            }
+
+            return history;
+        }
+
+        /// <summary>
+        /// Shows the last address of the history, as the browser does.
+        /// </summary>
+        private static void ShowAddress(WebView webView, List<string> history)
+        {
+            var url = history.Last();
+            if (webView is VelvaTro.Core.EnhancedWebView enhanced)
+            {
+                ((IElementController)enhanced).SetValueFromRenderer(VelvaTro.Core.EnhancedWebView.UriProperty, url);
+            }
+            else
+            {
+                ((IElementController)webView).SetValueFromRenderer(WebView.SourceProperty, new UrlWebViewSource { Url = url });
+            }
+
+            ((IWebViewController)webView).CanGoBack = history.Count > 1;
         }
 
         private static ScreenItem Find(IEnumerable<ScreenItem> items, string name)
