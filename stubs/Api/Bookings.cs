@@ -115,7 +115,7 @@ namespace VelvaTro.Api
                 var form = request.Form;
                 lock (state)
                 {
-                    var user = UserOf(state, form["token"]);
+                    var user = Users.UserOf(state, form["token"]);
                     if (user == null)
                     {
                         return Results.Unauthorized();
@@ -143,7 +143,7 @@ namespace VelvaTro.Api
                         Charges = { new ChargeLine { Description = "Vehicle rental", IsPerDay = true, Quantity = days, UnitRate = rate, TotalCharge = days * rate } },
                         TotalPrice = days * rate
                     });
-                    return Callback(request, "BookingComplete");
+                    return Users.Callback(request, "BookingComplete");
                 }
             });
 
@@ -155,7 +155,7 @@ namespace VelvaTro.Api
                 var form = request.Form;
                 lock (state)
                 {
-                    var user = UserOf(state, form["token"]);
+                    var user = Users.UserOf(state, form["token"]);
                     var booking = state.Bookings.FirstOrDefault(b => user != null && b.Number == form["booking"] && b.UserId == user.Id);
                     if (booking == null)
                     {
@@ -163,7 +163,7 @@ namespace VelvaTro.Api
                     }
 
                     booking.IsCheckedIn = true;
-                    return Callback(request, "OnlineCheckInComplete");
+                    return Users.Callback(request, "OnlineCheckInComplete");
                 }
             });
         }
@@ -180,11 +180,6 @@ namespace VelvaTro.Api
         public static IResult NotFound()
         {
             return Users.Message(404, "No such booking.");
-        }
-
-        private static User UserOf(State state, string token)
-        {
-            return state.Tokens.TryGetValue(token ?? string.Empty, out var userId) ? state.Users.First(u => u.Id == userId) : null;
         }
 
         /// <summary>
@@ -212,14 +207,6 @@ namespace VelvaTro.Api
 <button type=""submit"">Confirm</button>
 </form>
 </body></html>", "text/html");
-        }
-
-        /// <summary>
-        /// Sends the web view to the app's callback address.
-        /// </summary>
-        private static IResult Callback(HttpRequest request, string method)
-        {
-            return Results.Redirect($"{request.Scheme}://{request.Host}/app/callback?method={method}");
         }
     }
 }

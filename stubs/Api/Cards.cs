@@ -25,7 +25,7 @@ namespace VelvaTro.Api
             {
                 lock (state)
                 {
-                    var user = state.Users.Find(u => u.Id == state.Tokens.GetValueOrDefault(token ?? ""));
+                    var user = Users.UserOf(state, token);
                     return user == null ? Results.Unauthorized() : Results.Content($@"<!DOCTYPE html>
 <html><head><title>Add a card</title></head><body>
 <h1>Add a card</h1>
@@ -46,7 +46,8 @@ namespace VelvaTro.Api
                 var number = form["number"].ToString().Replace(" ", "");
                 lock (state)
                 {
-                    if (!state.Tokens.TryGetValue(form["token"].ToString(), out var userId))
+                    var user = Users.UserOf(state, form["token"]);
+                    if (user == null)
                     {
                         return Results.Unauthorized();
                     }
@@ -56,8 +57,8 @@ namespace VelvaTro.Api
                         return Results.Content("<p>Please fill in the name, number and expiry of the card.</p>", "text/html");
                     }
 
-                    state.Cards[userId] = new Card(form["name"], "**** " + number.Substring(number.Length - 4), form["expiry"]);
-                    return Results.Redirect($"{request.Scheme}://{request.Host}/app/callback?method=CreditCardComplete");
+                    state.Cards[user.Id] = new Card(form["name"], "**** " + number.Substring(number.Length - 4), form["expiry"]);
+                    return Users.Callback(request, "CreditCardComplete");
                 }
             });
 

@@ -248,7 +248,7 @@ namespace VelvaTro.Api
 
                     p.Card = new CheckInCard(number, form["name"], form["expiry"], state.CheckIn.Cards.FirstOrDefault(c => c.Number == number)?.Limit);
                     p.PreAuthorised &= form["preauth"] != "True";
-                    return Results.Redirect($"{request.Scheme}://{request.Host}/app/callback?method=OnlineCheckInCreditCardComplete");
+                    return Users.Callback(request, "OnlineCheckInCreditCardComplete");
                 }
             });
 
@@ -282,8 +282,8 @@ namespace VelvaTro.Api
         /// </summary>
         private static (Booking, CheckInProgress) Find(State state, string token, string number)
         {
-            var userId = state.Tokens.GetValueOrDefault(token ?? "");
-            var booking = state.Bookings.FirstOrDefault(b => b.Number == number && userId != null && b.UserId == userId);
+            var user = Users.UserOf(state, token);
+            var booking = state.Bookings.FirstOrDefault(b => b.Number == number && user != null && b.UserId == user.Id);
             return booking == null ? (null, null) : (booking, Progress(state, booking));
         }
 

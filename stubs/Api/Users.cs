@@ -224,6 +224,22 @@ namespace VelvaTro.Api
         }
 
         /// <summary>
+        /// The user of a session's token (the web pages carry it in their form), or null.
+        /// </summary>
+        public static User UserOf(State state, string token)
+        {
+            return state.Tokens.TryGetValue(token ?? string.Empty, out var userId) ? state.Users.First(u => u.Id == userId) : null;
+        }
+
+        /// <summary>
+        /// Sends the web view to the app's callback address.
+        /// </summary>
+        public static IResult Callback(HttpRequest request, string method)
+        {
+            return Results.Redirect($"{WebBase(request)}/app/callback?method={method}");
+        }
+
+        /// <summary>
         /// The web site is this server: links point at the address the request came to.
         /// </summary>
         private static string WebBase(HttpRequest request)
