@@ -21,7 +21,7 @@ namespace VelvaTro.Api
     {
         public static void MapCards(this WebApplication app, State state)
         {
-            app.MapGet("/web/add-card", (string token) =>
+            app.MapGet("/web/add-card", (string token, string number, string expiry) =>
             {
                 lock (state)
                 {
@@ -32,8 +32,8 @@ namespace VelvaTro.Api
 <form method=""post"" action=""/web/add-card"">
 <input type=""hidden"" name=""token"" value=""{WebUtility.HtmlEncode(token)}"">
 <p>Name on card <input name=""name"" value=""{WebUtility.HtmlEncode(user.FirstName + " " + user.LastName)}""></p>
-<p>Card number <input name=""number"" value=""4242 4242 4242 4242""></p>
-<p>Expiry (MM/YY) <input name=""expiry"" value=""12/30""></p>
+<p>Card number <input name=""number"" value=""{WebUtility.HtmlEncode(number ?? "4242 4242 4242 4242")}""></p>
+<p>Expiry (MM/YY) <input name=""expiry"" value=""{WebUtility.HtmlEncode(expiry ?? "12/30")}""></p>
 <button type=""submit"">Save card</button>
 </form>
 </body></html>", "text/html");

@@ -145,15 +145,6 @@ namespace VelvaTro.Api
                 }
             });
 
-            app.MapGet("/api/profile", (HttpRequest request) =>
-            {
-                lock (state)
-                {
-                    var user = SignedInUser(state, request);
-                    return user == null ? Message(401, "Please sign in.") : Results.Json(Answer(user));
-                }
-            });
-
             app.MapPost("/api/profile", (Profile body, HttpRequest request) =>
             {
                 lock (state)
@@ -220,7 +211,7 @@ namespace VelvaTro.Api
             }
 
             codes.Remove(code);
-            return state.Users.First(u => u.Id == userId);
+            return state.Users.FirstOrDefault(u => u.Id == userId);
         }
 
         /// <summary>

@@ -249,7 +249,7 @@ namespace VelvaTro.Device
 
         public void Type(string field, string text)
         {
-            var input = Find(Read().Where(i => i.Element is InputView), field)?.Element;
+            var input = Find(Read().Where(i => i.Element is InputView { IsEnabled: true }), field)?.Element;
             if (input == null)
             {
                 Say("no field matches \"" + field + "\"");

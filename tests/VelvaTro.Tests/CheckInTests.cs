@@ -148,6 +148,7 @@ namespace VelvaTro.Tests
 
             Phone.Tap("Save & Continue");
             Assert.StartsWith("[page] RetryPreAuthorizeCreditCardView", Phone.Screen());
+            Assert.Contains("[banner] The pre-authorisation was declined: the amount is over the card's limit.", Phone.Screen());
 
             Phone.Tap("Try Again");
             Assert.Contains("[banner] The pre-authorisation was declined: the amount is over the card's limit.", Phone.Screen());
@@ -157,6 +158,23 @@ namespace VelvaTro.Tests
 
             Phone.Tap("Try Again");
             Assert.StartsWith("[page] CheckInRentalAgreementView", Phone.Screen());
+        }
+
+        [Fact]
+        public void Step07BTheLastDeclineLeavesNoTries()
+        {
+            Begin(1);
+            Phone.Tap("Skip");
+            Phone.Tap("Save & Continue");
+            Phone.Tap("Save & Continue");
+            AddCard("&number=4000000000000002");
+            Phone.Tap("Save & Continue");
+            Phone.Tap("Try Again");
+            Assert.Contains("[button] Try Again", Phone.Screen());
+
+            Phone.Tap("Try Again");
+            Assert.Contains("[banner] No tries are left: please see us at the counter to pre-authorise the bond.", Phone.Screen());
+            Assert.DoesNotContain("Try Again", Phone.Screen());
         }
 
         [Fact]

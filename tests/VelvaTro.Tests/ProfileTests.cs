@@ -1,3 +1,4 @@
+using System.Linq;
 using VelvaTro.BLL;
 using Xunit;
 
@@ -61,6 +62,7 @@ namespace VelvaTro.Tests
         public void DeleteAccountAnsweredNoKeepsItAndYesRemovesIt()
         {
             _fixture.SignIn("gus@velvatro.example", "Password7!", 3);
+            Phone.Act(() => TelreRexManager.Instance.UserProfileManager.ForgotPasswordAsync("gus@velvatro.example"));
 
             Phone.Tap("Delete account");
             Assert.Contains("[alert] Confirm?: Are you sure you want to permanently delete your account?", Phone.Screen());
@@ -74,6 +76,12 @@ namespace VelvaTro.Tests
 
             _fixture.SignIn("gus@velvatro.example", "Password7!", 3);
             Assert.Contains("The email address or password is incorrect.", Phone.LastMessage);
+
+            Phone.Open(_fixture.Server.Outbox.Last(m => m.To == "gus@velvatro.example").Link);
+            Phone.Type("New Password", "Password7!new");
+            Phone.Type("Re-type new password", "Password7!new");
+            Phone.Tap("Save Password");
+            Assert.Contains("[banner] This reset link is not valid or has been used already.", Phone.Screen());
         }
 
         [Fact]
@@ -82,6 +90,8 @@ namespace VelvaTro.Tests
             _fixture.SignIn(Fay, "Password6!", 3);
             Phone.Tap("Edit profile");
             Assert.Contains("Email address: " + Fay, Phone.Screen());
+            Phone.Type("Email address", "faye@velvatro.example");
+            Assert.Equal("no field matches \"Email address\"", Phone.LastMessage);
 
             Phone.Type("Last name", "");
             Phone.Tap("Save account");

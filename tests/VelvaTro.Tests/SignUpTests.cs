@@ -129,9 +129,12 @@ namespace VelvaTro.Tests
             Phone.Act(() => Navigator.PushAsync<CreditCardDetailsViewModel>());
             var page = Phone.Screen().Split('\n').Single(l => l.Contains("[web]")).Split("[web] ")[1].Trim();
 
-            Phone.Web(page);
+            Phone.Web(page + "&number=5555444433331111&expiry=08/29");
 
             Assert.StartsWith("[page] CongratsView", Phone.Screen());
+            BO.CreditCardBO card = null;
+            Phone.Act(async () => card = await TelreRexManager.Instance.ProfileExtrasManager.GetCreditCardAsync());
+            Assert.Equal(("**** 1111", "08/29"), (card.MaskedNumber, card.Expiry));
         }
 
         [Fact]
@@ -184,10 +187,10 @@ namespace VelvaTro.Tests
             _fixture.SignIn("dave@velvatro.example", "Password4!", 3);
             Phone.Tap("Payment card");
 
-            Phone.Web(Phone.Screen().Split('\n').Single(l => l.Contains("[web]")).Split("[web] ")[1].Trim());
+            Phone.Web(Phone.Screen().Split('\n').Single(l => l.Contains("[web]")).Split("[web] ")[1].Trim() + "&number=4000056655665556&expiry=03/31");
 
             Assert.StartsWith("[page] ProfileSummaryView", Phone.Screen());
-            Assert.Contains("4242", Phone.Screen());
+            Assert.Contains("**** 5556 (03/31)", Phone.Screen());
         }
 
         /// <summary>

@@ -78,13 +78,6 @@ namespace VelvaTro.BLL
             return session;
         }
 
-        public async Task<UserBO> GetProfileAsync()
-        {
-            var user = await Web.GetAsync<UserBO>("profile");
-            await SaveSessionAsync(null, user);
-            return user;
-        }
-
         /// <summary>
         /// Saves the names, phone and address fields of the user to the profile.
         /// </summary>
