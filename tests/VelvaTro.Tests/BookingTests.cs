@@ -1,4 +1,3 @@
-using System.Linq;
 using VelvaTro.Device;
 using Xunit;
 
@@ -31,14 +30,6 @@ namespace VelvaTro.Tests
             }
 
             Assert.Contains(text, phone.Screen());
-        }
-
-        /// <summary>
-        /// The web view's address on the shown page.
-        /// </summary>
-        private static string WebAddress(Phone phone)
-        {
-            return phone.Screen().Split('\n').Select(l => l.Trim()).First(l => l.StartsWith("[web] ")).Substring(6);
         }
 
         [Fact]
@@ -106,7 +97,7 @@ namespace VelvaTro.Tests
         {
             Phone.Tap("New");
             Assert.StartsWith("[page] MakeNewBookingView", Phone.Screen());
-            var page = WebAddress(Phone);
+            var page = _fixture.WebAddress();
             Assert.Contains("/web/new-booking?token=", page);
 
             Phone.Web(page);
@@ -125,7 +116,7 @@ namespace VelvaTro.Tests
             SwipeTo(Phone, "[tap] SUV");
             Phone.Tap("Check in");
             Assert.StartsWith("[page] OnlineCheckInView", Phone.Screen());
-            var page = WebAddress(Phone);
+            var page = _fixture.WebAddress();
             Assert.Contains("booking=VT1003", page);
 
             Phone.Web(page);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using VelvaTro.Device;
 using Xunit;
 using Xunit.Abstractions;
@@ -285,7 +284,7 @@ namespace VelvaTro.Tests
         private void AddCard(string query)
         {
             Phone.Tap("Use different card");
-            Phone.Web(Regex.Match(Phone.Screen(), @"\[web\] (\S+)").Groups[1].Value + query);
+            Phone.Web(_fixture.WebAddress() + query);
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using VelvaTro.Api;
 using VelvaTro.BLL;
 using VelvaTro.Core.Extensions;
@@ -44,6 +45,14 @@ namespace VelvaTro.Tests
         /// The screen right after the App started.
         /// </summary>
         public string StartScreen { get; }
+
+        /// <summary>
+        /// The web view's address on the shown page.
+        /// </summary>
+        public string WebAddress()
+        {
+            return Phone.Screen().Split('\n').Select(l => l.Trim()).First(l => l.StartsWith("[web] ")).Substring(6);
+        }
 
         /// <summary>
         /// Starts a session for a seeded user through the business layer and shows a tab (0

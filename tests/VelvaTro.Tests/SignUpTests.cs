@@ -127,9 +127,7 @@ namespace VelvaTro.Tests
         {
             Phone.Open(SignUp("new5@velvatro.example"));
             Phone.Act(() => Navigator.PushAsync<CreditCardDetailsViewModel>());
-            var page = Phone.Screen().Split('\n').Single(l => l.Contains("[web]")).Split("[web] ")[1].Trim();
-
-            Phone.Web(page + "&number=5555444433331111&expiry=08/29");
+            Phone.Web(_fixture.WebAddress() + "&number=5555444433331111&expiry=08/29");
 
             Assert.StartsWith("[page] CongratsView", Phone.Screen());
             BO.CreditCardBO card = null;
@@ -187,7 +185,7 @@ namespace VelvaTro.Tests
             _fixture.SignIn("dave@velvatro.example", "Password4!", 3);
             Phone.Tap("Payment card");
 
-            Phone.Web(Phone.Screen().Split('\n').Single(l => l.Contains("[web]")).Split("[web] ")[1].Trim() + "&number=4000056655665556&expiry=03/31");
+            Phone.Web(_fixture.WebAddress() + "&number=4000056655665556&expiry=03/31");
 
             Assert.StartsWith("[page] ProfileSummaryView", Phone.Screen());
             Assert.Contains("**** 5556 (03/31)", Phone.Screen());
