@@ -141,8 +141,9 @@ namespace VelvaTro
                 if(page == null || (page != null && page.GetType().Name != "PasswordResetCView" && page.GetType().Name != "EmailVerificationProcessView"))
                 {
                     // "code" takes priority over "token"; when neither key is present the view
-                    // model receives an empty code.
+                    // model receives an empty code, and without "userId" a null user id.
                     string code = string.Empty;
+                    msg.QueryString.TryGetValue("userId", out var userId);
 
                     if (msg.QueryString.ContainsKey("code"))
                     {
@@ -159,9 +160,7 @@ namespace VelvaTro
                         case OpenUrlMethod.GET_EmailVerification_Pc:
                             var vModel1 = this._container.Resolve<EmailVerificationProcessViewModel>();
 
-                            // The indexer is used without a key check, so a link of this kind
-                            // without "userId" fails here.
-                            vModel1.UserId = msg.QueryString["userId"];
+                            vModel1.UserId = userId;
 
                             vModel1.Code = code;
 
@@ -172,7 +171,7 @@ namespace VelvaTro
                         case OpenUrlMethod.GET_Reset_Pass_Srp:
                             var vModel2 = this._container.Resolve<PasswordResetCViewModel>();
 
-                            vModel2.UserId = msg.QueryString["userId"];
+                            vModel2.UserId = userId;
 
                             vModel2.Code = code;
 

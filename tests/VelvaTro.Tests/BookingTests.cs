@@ -118,6 +118,9 @@ namespace VelvaTro.Tests
             Assert.StartsWith("[page] OnlineCheckInView", Phone.Screen());
             var page = _fixture.WebAddress();
             Assert.Contains("booking=VT1003", page);
+            Phone.Web(_fixture.Server.Address + "/web/checkin-terms");
+            Phone.Back();
+            Assert.Equal(page, _fixture.WebAddress());
 
             Phone.Web(page);
 

@@ -63,9 +63,9 @@ namespace VelvaTro.Shared
 
 		void SetCurrent(int index)
 		{
-			// There is nothing to toggle before dots exist, and repeating the current index
-			// changes nothing.
-			if (_dots == null || _dots.Count == 0 || index == _lastIndex)
+			// There is nothing to toggle before dots exist, repeating the current index changes
+			// nothing, and another carousel's index past these dots is ignored.
+			if (_dots == null || _dots.Count == 0 || index == _lastIndex || index < 0 || index >= _dots.Count)
 			{
 				return;
 			}

@@ -65,11 +65,11 @@ namespace VelvaTro.Shared
 
             // Cards and pager dots are rebuilt only when the source changes; the padding and dot
             // values are read at that moment, so later edits to them have no effect until the next
-            // source change. Count() fails on a null source.
+            // source change. A null source clears the dots.
             if (propertyName == nameof(CardsSource))
             {
                 CardScroll.LayoutCards(CardsSource, new Thickness(this.SidePadding, this.TopPadding, this.SidePadding, this.BottomPadding));
-                CardPager.LayoutDots(CardsSource.Count(), this.PagerDotHeight, this.CardIndex);
+                CardPager.LayoutDots(CardsSource?.Count() ?? 0, this.PagerDotHeight, this.CardIndex);
             }
         }
 

@@ -28,7 +28,10 @@ namespace VelvaTro.Shared
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-            ContentView.Content.BindingContext = BindingContext;
+            if (ContentView.Content != null)
+            {
+                ContentView.Content.BindingContext = BindingContext;
+            }
         }
 
         private void DoLayout()

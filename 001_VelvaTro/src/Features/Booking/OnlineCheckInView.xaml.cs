@@ -16,15 +16,10 @@ namespace VelvaTro.Features.Booking
         {
             InitializeComponent();
 
-            // The first back press does nothing but replace this action; only later presses step
-            // the web view back.
+            // Resolves the content view from the container on each press.
             CustomBackAction = () =>
             {
-                // Resolves the content view from the container on each press.
-                CustomBackAction = () =>
-                {
-                    ((Xamarin.Forms.Application.Current.GetContainer().Resolve(ContentViewType)) as OnlineCheckInContentView).WebViewBackAction();
-                };
+                ((Xamarin.Forms.Application.Current.GetContainer().Resolve(ContentViewType)) as OnlineCheckInContentView).WebViewBackAction();
             };
         }
     }

@@ -39,8 +39,8 @@ namespace VelvaTro.Features.Tour
 
             // The values are for iOS, Android and other platforms, in that order.
             TopBarHeight = Device.OnPlatform<double>(64, 48, 0);
-            HeadingHeight = HeadingHeight * scale.Height;
-            ParagraphHeight = ParagraphHeight * scale.Height;
+            HeadingHeight = 25 * scale.Height;
+            ParagraphHeight = 170 * scale.Height;
 
             ImageBackground.FullScreenBackground();
 

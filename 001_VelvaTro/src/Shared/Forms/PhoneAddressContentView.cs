@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using VelvaTro.Core.Controls;
@@ -33,8 +34,8 @@ namespace VelvaTro.Shared.Forms
                 if(bindContext != null) {
                     // Reads Items directly rather than the picker's SelectedIndex, since the
                     // binding may not have pushed the index yet; an index outside 0..Items.Count-1
-                    // throws here, unlike the guarded handler below.
-                    var selectedCountry = PickerCountry.Items[bindContext.Model.SelectedCountryIndex];
+                    // gives no country, which hides the lookup.
+                    var selectedCountry = PickerCountry.Items.ElementAtOrDefault(bindContext.Model.SelectedCountryIndex);
                     ShowHideAddressLookup(selectedCountry);
                 }
             }
