@@ -38,7 +38,7 @@ namespace VelvaTro
             this._container = this.GetContainer();
 
             InitializeComponent();
-            // The charge-line cell of App.3 (one per CatalogueBO), used by the booking details and rental agreement lists.
+            // The charge-line cell of App.ChargeLineTemplate.cs (one per CatalogueBO), used by the booking details and rental agreement lists.
             this.Resources.Add("ChargeLineTemplate", new DataTemplate(LoadChargeLineTemplate));
 
             // The splash screen becomes the first root page before any subscription exists, so no
