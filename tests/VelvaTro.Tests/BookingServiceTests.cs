@@ -5,7 +5,7 @@ using Xunit;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issue 7: the booking services behind a card's menu (Alice's VT1001 from AKL, VT1002 a Tesla
+    /// The booking services behind a card's menu (Alice's VT1001 from AKL, VT1002 a Tesla
     /// to WLG, VT1003 from WLG, which has no shuttle).
     /// </summary>
     [Collection(PhoneCollection.Name)]

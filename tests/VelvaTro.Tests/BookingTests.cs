@@ -4,7 +4,7 @@ using Xunit;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issue 6: the Bookings tab (Alice's bookings VT1001 to VT1003, VT3001 to attach).
+    /// The Bookings tab (Alice's bookings VT1001 to VT1003, VT3001 to attach).
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public sealed class BookingTests

@@ -12,7 +12,7 @@ using Xunit;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issue 2: every registered view builds, and the tab bar switches tabs.
+    /// Every registered view builds, and the tab bar switches tabs.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public sealed class BuildTests

@@ -10,7 +10,7 @@ using Xunit.Sdk;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issues 8 and 9: Erin checks in her bookings VT5001 (one driver) and VT5002 (three drivers)
+    /// Erin checks in her bookings VT5001 (one driver) and VT5002 (three drivers)
     /// online. Like her, each test starts from the booking's card and Begin, which resumes at the
     /// step the tests before reached: the tests run in the order of their names.
     /// </summary>

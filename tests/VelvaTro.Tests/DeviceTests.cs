@@ -3,7 +3,7 @@ using Xunit;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issue 3: the device starts the app and shows its page as text; a name that matches
+    /// The device starts the app and shows its page as text; a name that matches
     /// nothing changes nothing.
     /// </summary>
     [Collection(PhoneCollection.Name)]

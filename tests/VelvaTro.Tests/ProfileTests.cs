@@ -5,7 +5,7 @@ using Xunit;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issue 10: the Contact and GO Play tabs, and the profile: sign out, delete account, edit
+    /// The Contact and GO Play tabs, and the profile: sign out, delete account, edit
     /// profile and change password (as Fay, u6; Gus, u7, for delete account).
     /// </summary>
     [Collection(PhoneCollection.Name)]

@@ -12,7 +12,7 @@ using Xunit;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issue 4: the start, the tour, sign in, the password reset and the links.
+    /// The start, the tour, sign in, the password reset and the links.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public sealed class SignInTests

@@ -14,7 +14,7 @@ using Xunit;
 namespace VelvaTro.Tests
 {
     /// <summary>
-    /// Issue 5: sign up, email verification and the sign-up extras; issue 10's edit pages that
+    /// Sign up, email verification and the sign-up extras; the profile's edit pages that
     /// share their forms.
     /// </summary>
     [Collection(PhoneCollection.Name)]
