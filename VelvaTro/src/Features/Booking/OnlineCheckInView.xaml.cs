@@ -19,7 +19,7 @@ namespace VelvaTro.Features.Booking
             // Resolves the content view from the container on each press.
             CustomBackAction = () =>
             {
-                ((Xamarin.Forms.Application.Current.GetContainer().Resolve(ContentViewType)) as OnlineCheckInContentView).WebViewBackAction();
+                (Xamarin.Forms.Application.Current.GetContainer().Resolve(ContentViewType) as OnlineCheckInContentView).WebViewBackAction();
             };
         }
     }

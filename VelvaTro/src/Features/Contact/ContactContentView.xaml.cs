@@ -3,6 +3,7 @@ using VelvaTro.Core.Controls;
 using VelvaTro.Core.DI;
 using VelvaTro.Core.Extensions;
 using VelvaTro.Frameworks.ViewModels.Contact;
+using VelvaTro.MessageTypes;
 using Xamarin.Forms;
 
 namespace VelvaTro.Features.Contact
@@ -13,7 +14,7 @@ namespace VelvaTro.Features.Contact
         {
             InitializeComponent();
 
-            MessagingCenter.Subscribe<ContactViewModel, LocationContent[]>(this, "BranchContactsUpdate", delegate (ContactViewModel sender, LocationContent[] branches)
+            MessagingCenter.Subscribe<ContactViewModel, LocationContent[]>(this, MessageKeys.BranchContactsUpdate, delegate (ContactViewModel sender, LocationContent[] branches)
             {
                 UpdateBranchContactList(branches);
             });

@@ -21,11 +21,8 @@ namespace VelvaTro.Features.GoPlay
 
             // Back goes to the GoPlayContentView resolved from the container; it acts on the shown
             // web view only if that registration returns the displayed instance.
-            this.CustomBackAction = () => {
-                var container = VelvaTro.Core.Extensions.ApplicationExt.GetContainer(Application.Current);
-                var x = container.Resolve(ContentViewType) as GoPlayContentView;
-                x.WebViewBackAction();
-            };
+            this.CustomBackAction = () =>
+                (Application.Current.GetContainer().Resolve(ContentViewType) as GoPlayContentView).WebViewBackAction();
         }
 	}
 }

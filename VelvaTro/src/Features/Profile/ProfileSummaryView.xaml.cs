@@ -20,12 +20,12 @@ namespace VelvaTro.Features.Profile
 
             // Deletion is two-step: a DeleteAccountConfirm message opens this prompt, and only a
             // Yes answer sends DeleteAccount; answering No sends nothing.
-            MessagingCenter.Subscribe<DeleteAccountStatus>(this, "DeleteAccountConfirm", async sender =>
+            MessagingCenter.Subscribe<DeleteAccountStatus>(this, MessageKeys.DeleteAccountConfirm, async sender =>
             {
-                var question = await DisplayAlert("Confirm?", "Are you sure you want to permanently delete your account?", "Yes", "No");
-                if (question)
+                var confirmed = await DisplayAlert("Confirm?", "Are you sure you want to permanently delete your account?", "Yes", "No");
+                if (confirmed)
                 {
-                    MessagingCenter.Send(new DeleteAccountStatus(), "DeleteAccount");
+                    MessagingCenter.Send(new DeleteAccountStatus(), MessageKeys.DeleteAccount);
                 }
             });
         }

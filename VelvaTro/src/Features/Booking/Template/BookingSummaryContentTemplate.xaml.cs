@@ -17,10 +17,10 @@ namespace VelvaTro.Features.Booking.Template
 
         private void DoLayout()
         {
-            Size screen = Application.Current.Scale();
+            Size scale = Application.Current.Scale();
             // Scales the stored value in place, so a second call compounds the factor; e.g. 400 ×
             // 1.5 gives 600.
-            CardHeight = (CardHeight * screen.Height);
+            CardHeight = CardHeight * scale.Height;
             cardFrame.HeightRequest = CardHeight;
 
         }
