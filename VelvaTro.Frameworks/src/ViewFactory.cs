@@ -50,7 +50,7 @@ namespace VelvaTro.Frameworks
             // The platform raises Appearing when a page shows; its view model of the moment loads then.
             if (view is Page page && _pagesWatched.Add(page))
             {
-                page.Appearing += (sender, e) => (((Page)sender).BindingContext as ViewModelBase)?.OnAppearing();
+                page.Appearing += (sender, e) => (page.BindingContext as ViewModelBase)?.OnAppearing();
             }
 
             return view;

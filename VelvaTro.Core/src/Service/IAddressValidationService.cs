@@ -5,7 +5,8 @@ using VelvaTro.Core.Controls;
 namespace VelvaTro.Service
 {
     /// <summary>
-    /// The address search behind AddressLookup; the app registers the implementation in its container.
+    /// The address search behind AddressLookup; AddressValidationService (VelvaTro.Frameworks)
+    /// implements it, and AutofacBootstrapper registers it with the other VelvaTro.Service types.
     /// </summary>
     public interface IAddressValidationService
     {

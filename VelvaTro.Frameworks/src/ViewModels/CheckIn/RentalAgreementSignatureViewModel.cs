@@ -10,26 +10,24 @@ namespace VelvaTro.Frameworks.ViewModels.CheckIn
     /// </summary>
     public class RentalAgreementSignatureViewModel : ViewModelBase
     {
-        private const string Completed = "RentalAgreementSignature_Completed";
-
         public RentalAgreementSignatureViewModel()
         {
-            SignCommand = new Command<string>(async both =>
+            SignCommand = new Command<string>(async target =>
             {
                 byte[] image = null;
-                MessagingCenter.Subscribe<SignatureStatus, SignatureMessage>(this, Completed, (sender, message) => image = message.Image);
-                MessagingCenter.Send(new SignatureStatus(), "RentalAgreementSignature_Save");
-                MessagingCenter.Unsubscribe<SignatureStatus, SignatureMessage>(this, Completed);
+                MessagingCenter.Subscribe<SignatureStatus, SignatureMessage>(this, MessageKeys.RentalAgreementSignature.Completed, (sender, message) => image = message.Image);
+                MessagingCenter.Send(new SignatureStatus(), MessageKeys.RentalAgreementSignature.Save);
+                MessagingCenter.Unsubscribe<SignatureStatus, SignatureMessage>(this, MessageKeys.RentalAgreementSignature.Completed);
                 if (image == null)
                 {
                     FormError = "Please sign in the box first.";
                     return;
                 }
 
-                Signing.SetSignature(both == "Both" ? both : Mode, image);
+                Signing.SetSignature(target == "Both" ? target : Mode, image);
                 await Navigator.PopAsync();
             });
-            ClearCommand = new Command(() => MessagingCenter.Send(new SignatureStatus(), "RentalAgreementSignature_Clear"));
+            ClearCommand = new Command(() => MessagingCenter.Send(new SignatureStatus(), MessageKeys.RentalAgreementSignature.Clear));
         }
 
         public string Mode { get; set; }

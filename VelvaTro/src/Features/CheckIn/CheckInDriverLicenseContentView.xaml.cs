@@ -24,14 +24,14 @@ namespace VelvaTro.Features.CheckIn
         {
             InitializeComponent();
 
-            BindPhoneAndCountryPickers();
+            BindCountryPicker();
 
             // Device.OnPlatform arguments are iOS, Android, Windows Phone.
             LicenseFrame.StrokeWidth = Device.OnPlatform(3, 10, 0);
             LicenseFrame.HeightRequest = Device.OnPlatform(190, 180, 0);
         }
 
-        private void BindPhoneAndCountryPickers()
+        private void BindCountryPicker()
         {
             foreach (var country in _countries)
             {
@@ -46,13 +46,13 @@ namespace VelvaTro.Features.CheckIn
         /// </summary>
         private void PickerCountry_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var selected = (ResponsivePicker)sender;
+            var picker = (ResponsivePicker)sender;
 
             var vm = BindingContext as DriverLicenseViewModel;
 
-            if (selected != null && selected.SelectedItem != null && vm != null)
+            if (picker != null && picker.SelectedItem != null && vm != null)
             {
-                var country = _countries.FirstOrDefault(c => c.CountryName == selected.SelectedItem.ToString());
+                var country = _countries.FirstOrDefault(c => c.CountryName == picker.SelectedItem.ToString());
 
                 // Drives visibility of the translation notice in the XAML.
                 vm.IsNotEnglishLicence = !country.IsEnglishLicence;

@@ -8,14 +8,14 @@ namespace VelvaTro.Features.CheckIn
     {
         public CheckInPaymentContentView()
         {
-            // InitializeComponent must run first; ListExtraSerivces is only assigned once the XAML
+            // InitializeComponent must run first; ListExtraServices is only assigned once the XAML
             // is loaded.
             InitializeComponent();
 
             // Clears the list's default background and row separators so the extras blend into the
             // summary.
-            ListExtraSerivces.BackgroundColor = Color.Transparent;
-            ListExtraSerivces.SeparatorVisibility = SeparatorVisibility.None;
+            ListExtraServices.BackgroundColor = Color.Transparent;
+            ListExtraServices.SeparatorVisibility = SeparatorVisibility.None;
         }
     }
 }

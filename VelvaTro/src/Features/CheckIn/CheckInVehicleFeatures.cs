@@ -16,7 +16,7 @@ namespace VelvaTro.Features.CheckIn
                                     Text = "Close",
                                     Style = (Style)Application.Current.Resources["StyleButtonPrimary"]
                                 };
-            closeButton.Clicked += new System.EventHandler(OnCloseClicked);
+            closeButton.Clicked += OnCloseClicked;
 
             var template = new DataTemplate(typeof(TextCell));
             template.SetValue(TextCell.TextColorProperty, Color.FromHex("#333333"));
@@ -40,7 +40,7 @@ namespace VelvaTro.Features.CheckIn
                     view.SelectedItem = null;
             };                   
 
-            var layout = new StackLayout
+            Content = new StackLayout
             {
                 BackgroundColor = Color.Transparent,
                 Children =
@@ -70,7 +70,6 @@ namespace VelvaTro.Features.CheckIn
                 Padding = new Thickness(30, 0, 30, 0),
                 HeightRequest = 600
             };
-            Content = layout;
             // Alpha 0.4 dims the page behind the popup while leaving it visible.
             BackgroundColor = new Color(0, 0, 0, 0.4);
         }

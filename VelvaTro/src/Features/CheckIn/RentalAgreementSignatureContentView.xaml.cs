@@ -15,16 +15,16 @@ namespace VelvaTro.Features.CheckIn
 		{
 			InitializeComponent();
 
-            MessagingCenter.Subscribe<SignatureStatus>(this, "RentalAgreementSignature_Save", (sender) =>
+            MessagingCenter.Subscribe<SignatureStatus>(this, MessageKeys.RentalAgreementSignature.Save, (sender) =>
             {
                 // When ToBytes is unset, imgBytes is null and the completed message still goes out
                 // with a null Image.
                 byte[] imgBytes = SignaturePad.ToBytes?.Invoke();
 
-                MessagingCenter.Send<SignatureStatus, SignatureMessage>(new SignatureStatus(), "RentalAgreementSignature_Completed",new SignatureMessage { Image = imgBytes });
+                MessagingCenter.Send<SignatureStatus, SignatureMessage>(new SignatureStatus(), MessageKeys.RentalAgreementSignature.Completed,new SignatureMessage { Image = imgBytes });
             });
 
-            MessagingCenter.Subscribe<SignatureStatus>(this, "RentalAgreementSignature_Clear", (sender) =>
+            MessagingCenter.Subscribe<SignatureStatus>(this, MessageKeys.RentalAgreementSignature.Clear, (sender) =>
             {
                 // When Clear is unset, the clear message does nothing.
                 SignaturePad.Clear?.Invoke();

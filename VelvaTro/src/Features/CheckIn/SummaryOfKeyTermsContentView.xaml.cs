@@ -17,7 +17,7 @@ namespace VelvaTro.Features.CheckIn
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-            // Runs only on the first non-null binding context. BindData only appends to gridTerms,
+            // Runs only on the first non-null binding context. BindData only appends to TermsLayout,
             // so a second run would list every term twice.
             if (BindingContext != null && !_loaded)
             {
@@ -95,7 +95,7 @@ namespace VelvaTro.Features.CheckIn
                     rowIndex++;
                 }
 
-                gridTerms.Children.Add(new StackLayout
+                TermsLayout.Children.Add(new StackLayout
                 {
                     Children =
                     {

@@ -11,12 +11,12 @@ namespace VelvaTro.Shared.Forms
 		public DriverLicenseContentView()
 		{
             InitializeComponent();
-            BindPhoneAndCountryPickers();
+            BindCountryPicker();
             // Arguments run iOS, Android, Windows Phone, giving a stroke of 3, 10 and 0.
             LicenseFrame.StrokeWidth = Device.OnPlatform<int>(3, 10, 0);
         }
 
-        void BindPhoneAndCountryPickers()
+        void BindCountryPicker()
         {
             // The picker's bound SelectedIndex is a position in this list, so
             // Model.SelectedCountryIndex depends on the order the countries come back in.
