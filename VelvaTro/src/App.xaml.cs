@@ -8,6 +8,8 @@ namespace VelvaTro
     using VelvaTro.Core.Extensions;
     using VelvaTro.Core.Navigation;
     using VelvaTro.Core.Platforms;
+    using VelvaTro.Features.SignIn;
+    using VelvaTro.Features.Signup;
     using VelvaTro.Frameworks;
     using VelvaTro.Frameworks.Messages;
     using VelvaTro.Frameworks.ViewModels;
@@ -129,16 +131,15 @@ namespace VelvaTro
 
         private void HandleOpenUrl()
         {
-            MessagingCenter.Subscribe<IApplicationEntry, OpenUrlMessage>(this, "OpenUrl", (app, msg) => 
+            MessagingCenter.Subscribe<IApplicationEntry, OpenUrlMessage>(this, MessageKeys.OpenUrl, (app, msg) => 
             {
                 // Only the top page of the current navigation stack is checked; when the stack is
                 // empty the link is always handled.
                 var page = Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault();
 
                 // Links are ignored while the password reset or email verification screen is
-                // already on top, so a repeated link does not replace a flow in progress. The
-                // match is on the type name string, so renaming either view changes this.
-                if(page == null || (page != null && page.GetType().Name != "PasswordResetCView" && page.GetType().Name != "EmailVerificationProcessView"))
+                // already on top, so a repeated link does not replace a flow in progress.
+                if(page == null || (page != null && page.GetType().Name != nameof(PasswordResetCView) && page.GetType().Name != nameof(EmailVerificationProcessView)))
                 {
                     // "code" takes priority over "token"; when neither key is present the view
                     // model receives an empty code, and without "userId" a null user id.
@@ -158,31 +159,31 @@ namespace VelvaTro
                     {
                         case OpenUrlMethod.POST_EmailVerification:
                         case OpenUrlMethod.GET_EmailVerification_Pc:
-                            var vModel1 = this._container.Resolve<EmailVerificationProcessViewModel>();
+                            var emailVerificationViewModel = this._container.Resolve<EmailVerificationProcessViewModel>();
 
-                            vModel1.UserId = userId;
+                            emailVerificationViewModel.UserId = userId;
 
-                            vModel1.Code = code;
+                            emailVerificationViewModel.Code = code;
 
-                            this.SetMainPage(vModel1, PageType.NavigationPage);
+                            this.SetMainPage(emailVerificationViewModel, PageType.NavigationPage);
 
                             break;
                         case OpenUrlMethod.POST_Reset_Pass:
                         case OpenUrlMethod.GET_Reset_Pass_Srp:
-                            var vModel2 = this._container.Resolve<PasswordResetCViewModel>();
+                            var passwordResetViewModel = this._container.Resolve<PasswordResetCViewModel>();
 
-                            vModel2.UserId = userId;
+                            passwordResetViewModel.UserId = userId;
 
-                            vModel2.Code = code;
+                            passwordResetViewModel.Code = code;
 
-                            this.SetMainPage(vModel2, PageType.ModalNavigationPage);
+                            this.SetMainPage(passwordResetViewModel, PageType.ModalNavigationPage);
 
                             break;
                         case OpenUrlMethod.GET_AplyidRedirectHandler:
                         case OpenUrlMethod.POST_AplyidRedirectHandler:
                             // Both GET and POST identity callbacks are forwarded as GET, so
                             // subscribers to "AplyidReturn_Success" need only handle one method.
-                            MessagingCenter.Send(new AplyidRedirect(), "AplyidReturn_Success", new OpenUrlMessage
+                            MessagingCenter.Send(new AplyidRedirect(), MessageKeys.AplyidReturn.Success, new OpenUrlMessage
                             {
                                 Method = OpenUrlMethod.GET_AplyidRedirectHandler,
                                 QueryString = msg.QueryString,

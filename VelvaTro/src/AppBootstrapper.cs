@@ -7,7 +7,7 @@ namespace VelvaTro
 {
     class AppBootstrapper : AutofacBootstrapper
     {
-        protected override void RegisterModules(Autofac.ContainerBuilder builder)
+        protected override void RegisterModules(ContainerBuilder builder)
         {
             ServiceSettings.Configure(Global.baseApiUrl, Global.baseWebUrl);
             base.RegisterModules(builder);

@@ -54,16 +54,16 @@ namespace VelvaTro.Api
                     var user = Users.SignedInUser(state, request);
                     if (user == null)
                     {
-                        return Users.Message(401, "Please sign in.");
+                        return Users.Message(StatusCodes.Status401Unauthorized, "Please sign in.");
                     }
 
                     if (user.Password != body.OldPassword)
                     {
-                        return Users.Message(400, "The existing password is incorrect.");
+                        return Users.Message(StatusCodes.Status400BadRequest, "The existing password is incorrect.");
                     }
 
                     user.Password = body.NewPassword;
-                    return Users.Message(200, "Your password has been changed.");
+                    return Users.Message(StatusCodes.Status200OK, "Your password has been changed.");
                 }
             });
 
@@ -74,7 +74,7 @@ namespace VelvaTro.Api
                     var user = Users.SignedInUser(state, request);
                     if (user == null)
                     {
-                        return Users.Message(401, "Please sign in.");
+                        return Users.Message(StatusCodes.Status401Unauthorized, "Please sign in.");
                     }
 
                     // Its licence and card go with it, and its bookings are no longer attached to anyone.
@@ -87,7 +87,7 @@ namespace VelvaTro.Api
                         state.Tokens.Remove(token);
                     }
 
-                    return Users.Message(200, "Your account has been deleted.");
+                    return Users.Message(StatusCodes.Status200OK, "Your account has been deleted.");
                 }
             });
 

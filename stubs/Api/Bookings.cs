@@ -69,7 +69,7 @@ namespace VelvaTro.Api
                 {
                     var userId = state.SignedInUserId(request);
                     return userId == null
-                        ? Users.Message(401, "Please sign in.")
+                        ? Users.Message(StatusCodes.Status401Unauthorized, "Please sign in.")
                         : Results.Json(state.Bookings.Where(b => b.UserId == userId).OrderBy(b => b.PickupDate).Select(b => Answer(state, b)).ToList());
                 }
             });
@@ -90,7 +90,7 @@ namespace VelvaTro.Api
                     var userId = state.SignedInUserId(request);
                     if (userId == null)
                     {
-                        return Users.Message(401, "Please sign in.");
+                        return Users.Message(StatusCodes.Status401Unauthorized, "Please sign in.");
                     }
 
                     var booking = state.Bookings.FirstOrDefault(b => string.Equals(b.Number, body.BookingNumber?.Trim(), StringComparison.OrdinalIgnoreCase)
@@ -99,7 +99,7 @@ namespace VelvaTro.Api
                         && (b.UserId == null || b.UserId == userId));
                     if (booking == null)
                     {
-                        return Users.Message(404, "No booking matches this number, pick-up date and last name.");
+                        return Users.Message(StatusCodes.Status404NotFound, "No booking matches this number, pick-up date and last name.");
                     }
 
                     booking.UserId = userId;
@@ -179,7 +179,7 @@ namespace VelvaTro.Api
 
         public static IResult NotFound()
         {
-            return Users.Message(404, "No such booking.");
+            return Users.Message(StatusCodes.Status404NotFound, "No such booking.");
         }
 
         /// <summary>

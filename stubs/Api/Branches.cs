@@ -72,7 +72,7 @@ namespace VelvaTro.Api
                 var branch = state.Branches.First(b => b.Id == booking.PickupBranchId);
                 if (!branch.HasShuttle)
                 {
-                    return Users.Message(400, "Airport shuttle request is not available for this booking.");
+                    return Users.Message(StatusCodes.Status400BadRequest, "Airport shuttle request is not available for this booking.");
                 }
 
                 if (record && !state.ShuttleRequests.ContainsKey(number))

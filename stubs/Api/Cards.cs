@@ -67,7 +67,7 @@ namespace VelvaTro.Api
                 lock (state)
                 {
                     var userId = state.SignedInUserId(request);
-                    return userId == null ? Users.Message(401, "Please sign in.") : Results.Json(state.Cards.GetValueOrDefault(userId));
+                    return userId == null ? Users.Message(StatusCodes.Status401Unauthorized, "Please sign in.") : Results.Json(state.Cards.GetValueOrDefault(userId));
                 }
             });
         }

@@ -273,7 +273,7 @@ namespace VelvaTro.Api
 
                 var progress = Progress(state, booking);
                 var error = change(booking, progress);
-                return error == null ? Results.Json(Answer(state, booking, progress)) : Users.Message(400, error);
+                return error == null ? Results.Json(Answer(state, booking, progress)) : Users.Message(StatusCodes.Status400BadRequest, error);
             }
         }
 

@@ -23,7 +23,7 @@ namespace VelvaTro.Api
                 lock (state)
                 {
                     var userId = state.SignedInUserId(request);
-                    return userId == null ? Users.Message(401, "Please sign in.") : Results.Json(state.Licences.GetValueOrDefault(userId));
+                    return userId == null ? Users.Message(StatusCodes.Status401Unauthorized, "Please sign in.") : Results.Json(state.Licences.GetValueOrDefault(userId));
                 }
             });
 
@@ -34,7 +34,7 @@ namespace VelvaTro.Api
                     var userId = state.SignedInUserId(request);
                     if (userId == null)
                     {
-                        return Users.Message(401, "Please sign in.");
+                        return Users.Message(StatusCodes.Status401Unauthorized, "Please sign in.");
                     }
 
                     state.Licences[userId] = body;

@@ -39,7 +39,7 @@ namespace VelvaTro.Api
 
                     if (!booking.IsTesla)
                     {
-                        return Users.Message(400, "This booking is not a Tesla.");
+                        return Users.Message(StatusCodes.Status400BadRequest, "This booking is not a Tesla.");
                     }
 
                     if (!state.TeslaCars.TryGetValue(number, out var car))
@@ -49,7 +49,7 @@ namespace VelvaTro.Api
 
                     if (car.Locked && (body.Command == "OpenTrunk" || body.Command == "OpenFrunk"))
                     {
-                        return Users.Message(409, "The car is locked: unlock it first.");
+                        return Users.Message(StatusCodes.Status409Conflict, "The car is locked: unlock it first.");
                     }
 
                     switch (body.Command)
@@ -71,7 +71,7 @@ namespace VelvaTro.Api
                         case "HonkHorn":
                             break;
                         default:
-                            return Users.Message(400, "Unknown command: " + body.Command);
+                            return Users.Message(StatusCodes.Status400BadRequest, "Unknown command: " + body.Command);
                     }
 
                     return Results.Json(car);

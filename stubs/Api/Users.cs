@@ -66,7 +66,7 @@ namespace VelvaTro.Api
                     var user = FindByEmail(state, body.Email);
                     if (user == null || user.Password != body.Password)
                     {
-                        return Message(401, "The email address or password is incorrect.");
+                        return Message(StatusCodes.Status401Unauthorized, "The email address or password is incorrect.");
                     }
 
                     var token = user.IsVerified ? state.NewToken(user.Id) : null;
@@ -81,12 +81,12 @@ namespace VelvaTro.Api
                     var user = FindByEmail(state, body.Email);
                     if (user == null)
                     {
-                        return Message(404, "No account uses this email address.");
+                        return Message(StatusCodes.Status404NotFound, "No account uses this email address.");
                     }
 
                     var code = NewCode(state.ResetCodes, user.Id);
                     state.Send(new Mail(user.Email, "Reset your password", $"{WebBase(request)}/app/GET_Reset_Pass_Srp?userId={user.Id}&code={code}"));
-                    return Message(200, "We have sent you an email with a link to reset your password.");
+                    return Message(StatusCodes.Status200OK, "We have sent you an email with a link to reset your password.");
                 }
             });
 
@@ -97,11 +97,11 @@ namespace VelvaTro.Api
                     var user = UseCode(state, state.ResetCodes, body.UserId, body.Code);
                     if (user == null)
                     {
-                        return Message(400, "This reset link is not valid or has been used already.");
+                        return Message(StatusCodes.Status400BadRequest, "This reset link is not valid or has been used already.");
                     }
 
                     user.Password = body.Password;
-                    return Message(200, "Your password has been changed.");
+                    return Message(StatusCodes.Status200OK, "Your password has been changed.");
                 }
             });
 
@@ -111,7 +111,7 @@ namespace VelvaTro.Api
                 {
                     if (FindByEmail(state, body.Email) != null)
                     {
-                        return Message(409, "An account already uses this email address.");
+                        return Message(StatusCodes.Status409Conflict, "An account already uses this email address.");
                     }
 
                     var user = new User
@@ -137,7 +137,7 @@ namespace VelvaTro.Api
                     var user = UseCode(state, state.VerificationCodes, body.UserId, body.Code);
                     if (user == null)
                     {
-                        return Message(400, "This verification link is not valid or has been used already.");
+                        return Message(StatusCodes.Status400BadRequest, "This verification link is not valid or has been used already.");
                     }
 
                     user.IsVerified = true;
@@ -152,7 +152,7 @@ namespace VelvaTro.Api
                     var user = SignedInUser(state, request);
                     if (user == null)
                     {
-                        return Message(401, "Please sign in.");
+                        return Message(StatusCodes.Status401Unauthorized, "Please sign in.");
                     }
 
                     user.FirstName = body.FirstName;

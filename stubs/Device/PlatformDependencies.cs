@@ -69,7 +69,7 @@ namespace VelvaTro.Device
                 stored[pair.Key] = new StoredValue
                 {
                     Type = type == null ? null : type.FullName + ", " + type.Assembly.GetName().Name,
-                    Value = type == null ? (JsonElement?)null : JsonSerializer.SerializeToElement(pair.Value, type),
+                    Value = type == null ? null : JsonSerializer.SerializeToElement(pair.Value, type),
                 };
             }
 

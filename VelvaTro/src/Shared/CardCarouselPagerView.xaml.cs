@@ -19,8 +19,8 @@ namespace VelvaTro.Shared
 		{
 			InitializeComponent ();
 
-			MessagingCenter.Subscribe<CarouselCardChanged>(this, "BookingSummaryCardChanged", _ => {
-				SetCurrent(_.NextIndex);
+			MessagingCenter.Subscribe<CarouselCardChanged>(this, MessageKeys.BookingSummaryCardChanged, message => {
+				SetCurrent(message.NextIndex);
 			}, null);
 		}
 
@@ -39,8 +39,8 @@ namespace VelvaTro.Shared
 			for (int i = 0; i < count; i++)
 			{
 				ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(17 * scale.Width, GridUnitType.Absolute) });
-				var dot = new Svg { SvgSource = SvgNames.Pink("Dot"), IsVisible = i == startIndex };
-				var greyDot = new Svg { SvgSource = SvgNames.Grey("Dot") };
+				var dot = new Svg { SvgSource = SvgNames.Pink(SvgNames.Keys.Dot), IsVisible = i == startIndex };
+				var greyDot = new Svg { SvgSource = SvgNames.Grey(SvgNames.Keys.Dot) };
 
 				dot.HeightRequest = greyDot.HeightRequest = dotHeight;
 				dot.WidthRequest = greyDot.WidthRequest = dotHeight;

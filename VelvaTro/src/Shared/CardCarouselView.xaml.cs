@@ -55,7 +55,7 @@ namespace VelvaTro.Shared
             // react without a reference to this view.
             this.CardScroll.OnCardChanged += index =>
             {
-                MessagingCenter.Send(new CarouselCardChanged() { NextIndex = index }, "BookingSummaryCardChanged");
+                MessagingCenter.Send(new CarouselCardChanged() { NextIndex = index }, MessageKeys.BookingSummaryCardChanged);
             };
         }
 

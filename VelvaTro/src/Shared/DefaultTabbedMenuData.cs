@@ -21,8 +21,8 @@ namespace VelvaTro.Shared
             {
                 Index = 0,
                 Title = "Bookings",
-                IconSource = SvgNames.Grey("Car"),
-                IconSourceActive = SvgNames.Pink("Car"),
+                IconSource = SvgNames.Grey(SvgNames.Keys.Car),
+                IconSourceActive = SvgNames.Pink(SvgNames.Keys.Car),
                 ViewType = typeof(BookingSummaryViewModel),
                 WrapperType = PageType.Tabbed,
                 IsSelected = true
@@ -32,8 +32,8 @@ namespace VelvaTro.Shared
             {
                 Index = 1,
                 Title = "GO Play",
-                IconSource = SvgNames.Grey("Maps"),
-                IconSourceActive = SvgNames.Pink("Maps"),
+                IconSource = SvgNames.Grey(SvgNames.Keys.Maps),
+                IconSourceActive = SvgNames.Pink(SvgNames.Keys.Maps),
                 ViewType = typeof(GoPlayViewModel),
                 WrapperType = PageType.Tabbed
             });
@@ -42,8 +42,8 @@ namespace VelvaTro.Shared
             {
                 Index = 2,
                 Title = "Contact",
-                IconSource = SvgNames.Grey("ChatBubble"),
-                IconSourceActive = SvgNames.Pink("ChatBubble"),
+                IconSource = SvgNames.Grey(SvgNames.Keys.ChatBubble),
+                IconSourceActive = SvgNames.Pink(SvgNames.Keys.ChatBubble),
                 ViewType = typeof(ContactViewModel),
                 WrapperType = PageType.Tabbed
             });
@@ -52,8 +52,8 @@ namespace VelvaTro.Shared
             {
                 Index = 3,
                 Title = "Profile",
-                IconSource = SvgNames.Grey("ProfileMale"),
-                IconSourceActive = SvgNames.Pink("ProfileMale"),
+                IconSource = SvgNames.Grey(SvgNames.Keys.ProfileMale),
+                IconSourceActive = SvgNames.Pink(SvgNames.Keys.ProfileMale),
                 ViewType = typeof(ProfileSummaryViewModel),
                 WrapperType = PageType.Tabbed
             });

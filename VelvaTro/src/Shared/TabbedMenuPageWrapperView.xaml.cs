@@ -36,23 +36,23 @@ namespace VelvaTro.Shared
 
         private void DoLayout()
         {
-            var size = Application.Current.Scale();
+            var scale = Application.Current.Scale();
             // This runs once, from the constructor. Running it again would scale the height a
             // second time.
-            TabbedMenuHeight *= size.Height;
+            TabbedMenuHeight *= scale.Height;
             TabbedMenu.MenuHeight = TabbedMenuHeight;
-            var size1 = MainLayout.LayoutSize();
-            // size1 is captured once, so heights stay fixed while width follows MainLayout.
+            var layoutSize = MainLayout.LayoutSize();
+            // layoutSize is captured once, so heights stay fixed while width follows MainLayout.
             // Example: a height of 640 and a menu of 50 scaled by 1.2 give content 580 high, with
             // the menu at y 580.
             RelativeLayout.SetBoundsConstraint(ContentView, BoundsConstraint.FromExpression(() => new Rectangle(
                 0,
                 0,
                 MainLayout.Width,
-                size1.Height - TabbedMenuHeight), null));
+                layoutSize.Height - TabbedMenuHeight), null));
             RelativeLayout.SetBoundsConstraint(TabbedMenu, BoundsConstraint.FromExpression(() => new Rectangle(
                 0,
-                size1.Height - TabbedMenuHeight,
+                layoutSize.Height - TabbedMenuHeight,
                 MainLayout.Width,
                 TabbedMenuHeight), null));
             ForceLayout();

@@ -72,14 +72,14 @@ namespace VelvaTro.Shared.Forms
         {
             // The picker lists are built once in the constructor, before any binding context
             // arrives, so a model's indexes must match this order.
-            var phoneCodesFromDb = TelreRexManager.Instance.UserProfileManager.GetAvailableCountryCodes(); ;
-            foreach (CountryPhoneCodeBo codeCountry in phoneCodesFromDb)
+            var countryCodes = TelreRexManager.Instance.UserProfileManager.GetAvailableCountryCodes();
+            foreach (CountryPhoneCodeBo country in countryCodes)
             {
                 // Each phone entry carries only a display string, e.g. code "64" and name "New
                 // Zealand" give "64 (New Zealand)"; the two lists stay index-aligned.
-                PhoneCodes.Add(new CountryPhoneCodeBo { PhoneCode = codeCountry.PhoneCode + " (" + codeCountry.CountryName + ")" });
-                Countries.Add(new CountryPhoneCodeBo { CountryName = codeCountry.CountryName });
-            };
+                PhoneCodes.Add(new CountryPhoneCodeBo { PhoneCode = country.PhoneCode + " (" + country.CountryName + ")" });
+                Countries.Add(new CountryPhoneCodeBo { CountryName = country.CountryName });
+            }
             PickerPhoneCode.ItemsSource = PhoneCodes;
             PickerCountry.ItemsSource = Countries;
         }
